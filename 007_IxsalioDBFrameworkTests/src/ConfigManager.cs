@@ -1,0 +1,52 @@
+using System.Configuration;
+
+namespace Ixsalio.DBFramework.Tests
+{
+    public static class ConfigManager
+    {
+        #region Get ConfigurationSettings
+
+        /// <summary>
+        /// One reader is created when the class is first used and is shared by every call.
+        /// </summary>
+        private static AppSettingsReader _appReader = new AppSettingsReader();
+
+        public static string GetConfigValue(string key)
+        {
+            // AppSettingsReader.GetValue throws InvalidOperationException when the key is missing
+            // from appSettings, so a missing entry surfaces as an exception rather than null.
+            return (_appReader.GetValue(key , typeof(string))).ToString();
+        }
+
+        #endregion
+
+       #region Get ConnectionString
+        /// <summary>
+        /// get TestModel Sql2005ConnectionString 
+        /// </summary>
+        public static string GetSql2005ConnectionString()
+        {
+            // The key name must match the entry in the test project's appSettings exactly.
+            string connectionString= GetConfigValue("Sql2005ConnectionString");
+            return connectionString;
+        }
+        /// <summary>
+        /// get TestModel Sql2000ConnectionString 
+        /// </summary>
+        public static string GetSql2000ConnectionString()
+        {
+            string connectionString = GetConfigValue("Sql2000ConnectionString");
+            return connectionString;
+        }
+
+        /// <summary>
+        /// get TestModel OracleConnectionString 
+        /// </summary>
+        public static string GetOracleConnectionString()
+        {
+            string connectionString = GetConfigValue("OracleConnectionString");
+            return connectionString;
+        }
+        #endregion
+    }
+}

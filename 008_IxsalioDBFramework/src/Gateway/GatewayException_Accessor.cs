@@ -1,0 +1,101 @@
+namespace Ixsalio.DBFramework.Gateway
+{
+    using System;
+    using System.Data;
+    using Microsoft.VisualStudio.TestTools.UnitTesting;
+
+    [ShadowingAttribute("Ixsalio.DBFramework.Gateway.GatewayException")]
+    public class GatewayException_Accessor : BaseShadow
+    {
+        protected static PrivateType m_privateType;
+        static GatewayException_Accessor()
+        {
+            m_privateType = new PrivateType("Ixsalio.DBFramework, Version=4.5.8.22, Culture=neutral, PublicKeyToken=null", "Ixsalio.DBFramework.Gateway.GatewayException");
+        }
+
+        public GatewayException_Accessor(PrivateObject target) : base(target)
+        {
+        }
+
+        public static PrivateType ShadowedType
+        {
+            get
+            {
+                return m_privateType;
+            }
+        }
+
+        public static GatewayException_Accessor AttachShadow(object target)
+        {
+            return new GatewayException_Accessor(new PrivateObject(target, m_privateType));
+        }
+
+        [ShadowingAttribute("Text")]
+        public string Text
+        {
+            [ShadowingAttribute("get_Text@0")]
+            get
+            {
+                object[] objArray1 = new object[0];
+                Type[] types1 = new Type[0];
+                // Text is read through the real getter method rather than a field, so any logic
+                // inside the property runs.
+                return (string) this.m_privateObject.Invoke("get_Text", types1, objArray1);
+            }
+        }
+
+        [ShadowingAttribute("ToString@0")]
+        public override string ToString()
+        {
+            object[] objArray1 = new object[0];
+            Type[] types1 = new Type[0];
+            return (string) this.m_privateObject.Invoke("ToString", types1, objArray1);
+        }
+
+        /// <summary>
+        /// This is write-only; a shadow value is unwrapped to its target before it is stored, while
+        /// a null value is stored as null.
+        /// </summary>
+        [ShadowingAttribute("_customSource")]
+        public object _customSource
+        {
+            set
+            {
+                PrivateObject o = this.m_privateObject;
+                string str = "_customSource";
+                object obj1 = value;
+                if (value != null)
+                {
+                    object obj2 = obj1;
+                    BaseShadow shadow = obj2 as BaseShadow;
+                    if (obj2 is BaseShadow)
+                    {
+                        obj1 = shadow.Target;
+                    }
+                    else
+                    {
+                        obj1 = obj2;
+                    }
+                }
+                o.SetField(str, obj1);
+            }
+        }
+
+        /// <summary>
+        /// This reads and writes the private field directly, bypassing any logic in the exception's
+        /// own properties.
+        /// </summary>
+        [ShadowingAttribute("_message")]
+        public string _message
+        {
+            get
+            {
+                return (string) this.m_privateObject.GetField("_message");
+            }
+            set
+            {
+                this.m_privateObject.SetField("_message", value);
+            }
+        }
+    }
+}

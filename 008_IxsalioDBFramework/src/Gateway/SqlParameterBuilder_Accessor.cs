@@ -1,0 +1,107 @@
+namespace Ixsalio.DBFramework.Gateway
+{
+    using Microsoft.VisualStudio.TestTools.UnitTesting;
+    using System;
+    using System.Data;
+
+    [ShadowingAttribute("Ixsalio.DBFramework.Gateway.SqlParameterBuilder")]
+    public class SqlParameterBuilder_Accessor : ParameterBuilderBase_Accessor
+    {
+        protected static PrivateType m_privateType;
+        static SqlParameterBuilder_Accessor()
+        {
+            m_privateType = new PrivateType("Ixsalio.DBFramework, Version=4.5.8.22, Culture=neutral, PublicKeyToken=null", "Ixsalio.DBFramework.Gateway.SqlParameterBuilder");
+        }
+
+        public SqlParameterBuilder_Accessor(PrivateObject target) : base(target)
+        {
+        }
+
+        public static PrivateType ShadowedType
+        {
+            get
+            {
+                return m_privateType;
+            }
+        }
+
+        public static SqlParameterBuilder_Accessor AttachShadow(object target)
+        {
+            return new SqlParameterBuilder_Accessor(new PrivateObject(target, m_privateType));
+        }
+
+        /// <summary>
+        /// The attribute and the name are passed through as given; only parameterValue, typed
+        /// object, can be a shadow that needs unwrapping.
+        /// </summary>
+        [ShadowingAttribute("CreateColumnParameter@3")]
+        public override IDataParameter CreateColumnParameter(ColumnAttribute columnAttribute, string parameterName, object parameterValue)
+        {
+            object[] objArray1 = new object[3];
+            Type[] types1 = new Type[3];
+            types1[0] = typeof(ColumnAttribute);
+            types1[1] = typeof(string);
+            types1[2] = typeof(object);
+            objArray1[0] = columnAttribute;
+            objArray1[1] = parameterName;
+            object[] objArray4 = objArray1;
+            int index4 = 2;
+            object obj5 = parameterValue;
+            // A null value skips the shadow check and reaches the real builder as null, so null
+            // handling is left to the real builder.
+            if (parameterValue != null)
+            {
+                object obj6 = obj5;
+                BaseShadow shadow1 = obj6 as BaseShadow;
+                // A wrapped value is replaced by its real target so that the builder sees the
+                // library object rather than the accessor.
+                if (obj6 is BaseShadow)
+                {
+                    obj5 = shadow1.Target;
+                }
+                else
+                {
+                    obj5 = obj6;
+                }
+            }
+            objArray4[index4] = obj5;
+            // The result is the real IDataParameter from the library, not an accessor, so tests
+            // can inspect it directly.
+            return (IDataParameter) this.m_privateObject.Invoke("CreateColumnParameter", types1, objArray1);
+        }
+
+        /// <summary>
+        /// Same unwrapping rule as CreateColumnParameter, keyed by ParameterAttribute instead of
+        /// ColumnAttribute.
+        /// </summary>
+        [ShadowingAttribute("CreateProcedureParameter@3")]
+        public override IDataParameter CreateProcedureParameter(ParameterAttribute parameterAttribute, string parameterName, object parameterValue)
+        {
+            object[] objArray1 = new object[3];
+            Type[] types1 = new Type[3];
+            types1[0] = typeof(ParameterAttribute);
+            types1[1] = typeof(string);
+            types1[2] = typeof(object);
+            objArray1[0] = parameterAttribute;
+            objArray1[1] = parameterName;
+            object[] objArray4 = objArray1;
+            int index4 = 2;
+            object obj5 = parameterValue;
+            if (parameterValue != null)
+            {
+                object obj6 = obj5;
+                BaseShadow shadow1 = obj6 as BaseShadow;
+                if (obj6 is BaseShadow)
+                {
+                    obj5 = shadow1.Target;
+                }
+                else
+                {
+                    obj5 = obj6;
+                }
+            }
+            objArray4[index4] = obj5;
+            return (IDataParameter) this.m_privateObject.Invoke("CreateProcedureParameter", types1, objArray1);
+        }
+    }
+}

@@ -1,0 +1,219 @@
+namespace Ixsalio.DBFramework.Reflection
+{
+    using Ixsalio.DBFramework;
+    using Microsoft.VisualStudio.TestTools.UnitTesting;
+    using System;
+    using System.Collections.Generic;
+    using System.Data;
+
+    [ShadowingAttribute("Ixsalio.DBFramework.Reflection.ParameterReflection")]
+    public class ParameterReflection_Accessor : BaseShadow
+    {
+        protected static PrivateType m_privateType;
+        static ParameterReflection_Accessor()
+        {
+            // The assembly is bound by its full display name, so a change to the library's version
+            // number makes this lookup fail when the type is first used.
+            m_privateType = new PrivateType("Ixsalio.DBFramework, Version=4.5.8.22, Culture=neutral, PublicKeyToken=null", "Ixsalio.DBFramework.Reflection.ParameterReflection");
+        }
+
+        public ParameterReflection_Accessor(PrivateObject target) : base(target)
+        {
+        }
+
+        public static PrivateType ShadowedType
+        {
+            get
+            {
+                return m_privateType;
+            }
+        }
+
+        public static ParameterReflection_Accessor AttachShadow(object target)
+        {
+            // The target must be an instance of the shadowed type; the PrivateObject is built
+            // against m_privateType, not the target's own runtime type.
+            return new ParameterReflection_Accessor(new PrivateObject(target, m_privateType));
+        }
+
+        /// <summary>
+        /// The suffix after the at sign is the parameter count, which selects among overloads of
+        /// the same name.
+        /// </summary>
+        [ShadowingAttribute("UpdateByIdPK@4")]
+        public static List<IDataParameter> UpdateByIdPK(DatabaseType dbType, object entity, bool updatedById, List<string> propertyNames)
+        {
+            object[] objArray1 = new object[4];
+            // These types pick the overload, so each entry must keep the declared parameter type,
+            // object for the entity, even when a more specific object is passed.
+            Type[] types1 = new Type[4];
+            types1[0] = typeof(DatabaseType);
+            types1[1] = typeof(object);
+            types1[2] = typeof(bool);
+            types1[3] = typeof(List<string>);
+            objArray1[0] = dbType;
+            object[] objArray4 = objArray1;
+            int index4 = 1;
+            object obj5 = entity;
+            // A null entity is passed through unchanged; only a non-null value is checked for
+            // being a shadow.
+            if (entity != null)
+            {
+                object obj6 = obj5;
+                BaseShadow shadow1 = obj6 as BaseShadow;
+                // When a test hands in another accessor, the underlying real object is passed
+                // instead, because the shadowed method cannot accept the wrapper type.
+                if (obj6 is BaseShadow)
+                {
+                    obj5 = shadow1.Target;
+                }
+                else
+                {
+                    obj5 = obj6;
+                }
+            }
+            objArray4[index4] = obj5;
+            objArray1[2] = updatedById;
+            objArray1[3] = propertyNames;
+            // InvokeStatic calls the real static method; any exception it throws reaches the test
+            // through the reflection layer rather than directly.
+            return (List<IDataParameter>) m_privateType.InvokeStatic("UpdateByIdPK", types1, objArray1);
+        }
+
+        /// <summary>
+        /// Same unwrapping as UpdateByIdPK, with three parameters and no updatedById flag.
+        /// </summary>
+        [ShadowingAttribute("Insert@3")]
+        public static List<IDataParameter> Insert(DatabaseType dbType, object entity, List<string> propertyNames)
+        {
+            object[] objArray1 = new object[3];
+            Type[] types1 = new Type[3];
+            types1[0] = typeof(DatabaseType);
+            types1[1] = typeof(object);
+            types1[2] = typeof(List<string>);
+            objArray1[0] = dbType;
+            object[] objArray3 = objArray1;
+            int index3 = 1;
+            object obj4 = entity;
+            if (entity != null)
+            {
+                object obj5 = obj4;
+                BaseShadow shadow1 = obj5 as BaseShadow;
+                if (obj5 is BaseShadow)
+                {
+                    obj4 = shadow1.Target;
+                }
+                else
+                {
+                    obj4 = obj5;
+                }
+            }
+            objArray3[index3] = obj4;
+            objArray1[2] = propertyNames;
+            return (List<IDataParameter>) m_privateType.InvokeStatic("Insert", types1, objArray1);
+        }
+
+        /// <summary>
+        /// The bool is forwarded as the third argument; the spelling ouputIdentity is the parameter
+        /// name as declared here.
+        /// </summary>
+        [ShadowingAttribute("GetIdentityParameter@3")]
+        public static IDataParameter GetIdentityParameter(DatabaseType dbType, object entity, bool ouputIdentity)
+        {
+            object[] objArray1 = new object[3];
+            Type[] types1 = new Type[3];
+            types1[0] = typeof(DatabaseType);
+            types1[1] = typeof(object);
+            types1[2] = typeof(bool);
+            objArray1[0] = dbType;
+            object[] objArray3 = objArray1;
+            int index3 = 1;
+            object obj4 = entity;
+            if (entity != null)
+            {
+                object obj5 = obj4;
+                BaseShadow shadow1 = obj5 as BaseShadow;
+                if (obj5 is BaseShadow)
+                {
+                    obj4 = shadow1.Target;
+                }
+                else
+                {
+                    obj4 = obj5;
+                }
+            }
+            objArray3[index3] = obj4;
+            objArray1[2] = ouputIdentity;
+            return (IDataParameter) m_privateType.InvokeStatic("GetIdentityParameter", types1, objArray1);
+        }
+
+        /// <summary>
+        /// Forwards to PropertiesToParametersForUpdate with the same argument layout as
+        /// UpdateByIdPK: type, entity, flag, property list.
+        /// </summary>
+        [ShadowingAttribute("PropertiesToParametersForUpdate@4")]
+        public static List<IDataParameter> PropertiesToParametersForUpdate(DatabaseType dbType, object entity, bool updatedById, List<string> propertyNames)
+        {
+            object[] objArray1 = new object[4];
+            Type[] types1 = new Type[4];
+            types1[0] = typeof(DatabaseType);
+            types1[1] = typeof(object);
+            types1[2] = typeof(bool);
+            types1[3] = typeof(List<string>);
+            objArray1[0] = dbType;
+            object[] objArray4 = objArray1;
+            int index4 = 1;
+            object obj5 = entity;
+            if (entity != null)
+            {
+                object obj6 = obj5;
+                BaseShadow shadow1 = obj6 as BaseShadow;
+                if (obj6 is BaseShadow)
+                {
+                    obj5 = shadow1.Target;
+                }
+                else
+                {
+                    obj5 = obj6;
+                }
+            }
+            objArray4[index4] = obj5;
+            objArray1[2] = updatedById;
+            objArray1[3] = propertyNames;
+            return (List<IDataParameter>) m_privateType.InvokeStatic("PropertiesToParametersForUpdate", types1, objArray1);
+        }
+
+        /// <summary>
+        /// Forwards to PropertiesToParametersForInsert with the same argument layout as Insert.
+        /// </summary>
+        [ShadowingAttribute("PropertiesToParametersForInsert@3")]
+        public static List<IDataParameter> PropertiesToParametersForInsert(DatabaseType dbType, object entity, List<string> propertyNames)
+        {
+            object[] objArray1 = new object[3];
+            Type[] types1 = new Type[3];
+            types1[0] = typeof(DatabaseType);
+            types1[1] = typeof(object);
+            types1[2] = typeof(List<string>);
+            objArray1[0] = dbType;
+            object[] objArray3 = objArray1;
+            int index3 = 1;
+            object obj4 = entity;
+            if (entity != null)
+            {
+                object obj5 = obj4;
+                BaseShadow shadow1 = obj5 as BaseShadow;
+                if (obj5 is BaseShadow)
+                {
+                    obj4 = shadow1.Target;
+                }
+                else
+                {
+                    obj4 = obj5;
+                }
+            }
+            objArray3[index3] = obj4;
+            objArray1[2] = propertyNames;
+            return (List<IDataParameter>) m_privateType.InvokeStatic("PropertiesToParametersForInsert", types1, objArray1);
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System.Data.SqlClient;
+using ISchemaProvider;
+
+namespace Ixsalio.DBFramework.ORMCodeHelper
+{
+    /// <summary>
+    /// As a struct, copies of the options are independent; changing one copy leaves the caller's
+    /// unchanged.
+    /// </summary>
+    public struct CodeOption
+    {
+        public string NameSpace;
+        public string ProductVersion;
+        public string DBFrameworkVersion;
+        public bool AddAttribute;
+        public bool IsTable;
+        public bool AddSamples;
+        public string TemplateFile;
+    }
+
+}

@@ -1,0 +1,35 @@
+using System.Configuration;
+namespace Plugin.Tests {
+    /// <summary>
+    /// This reads settings from the test project's appSettings through AppSettingsReader.
+    /// </summary>
+    public static class ConfigManager {
+
+        public static string GetConfigValue(string key) {
+            // AppSettingsReader.GetValue throws InvalidOperationException when the key is missing,
+            // so an unconfigured connection fails here.
+            return _appReader.GetValue(key, typeof(string)).ToString();
+        }
+
+        public static string GetSql2005ConnectionString() {
+            string connStr = GetConfigValue("Sql2005ConnectionString");
+            return connStr;
+        }
+
+        public static string GetSql2000ConnectionString() {
+            string connStr = GetConfigValue("Sql2000ConnectionString");
+            return connStr;
+        }
+
+        public static string GetOracleConnectionString() {
+            string connStr = GetConfigValue("OracleConnectionString");
+            return connStr;
+        }
+
+        /// <summary>
+        /// One reader is shared by every call.
+        /// </summary>
+        private static AppSettingsReader _appReader = new AppSettingsReader();
+
+    }
+}
