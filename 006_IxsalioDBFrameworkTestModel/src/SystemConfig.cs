@@ -17,7 +17,7 @@ namespace Ixsalio.DBFramework.TestModel
 		    get
 		    {
                 // Fixed in code rather than read from settings, so changing it needs a rebuild.
-                return DatabaseType.SqlServer2000;
+                return DatabaseType.SqlServer;
 		    }
 		}
         #endregion

@@ -1,7 +1,9 @@
 using System;
 using Ixsalio.DBFramework.Gateway;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
+#if VENDOR_MODEL
 using Ixsalio.DBFramework.TestModel.Purchasing;
+#endif
 using System.Collections.Generic;
 using System.Linq;
 
@@ -253,6 +255,7 @@ namespace Ixsalio.DBFramework.Tests
 
         }
 
+#if VENDOR_MODEL
         /// <summary>
         ///NotLike 的测试方法
         ///</summary>
@@ -267,6 +270,7 @@ namespace Ixsalio.DBFramework.Tests
                 Assert.IsTrue(!item.AccountNumber.EndsWith("0001"), Message);
             }
         }
+#endif
 
         /// <summary>
         ///LessEqual 的测试方法
