@@ -129,7 +129,7 @@ namespace Ixsalio.UTAssist
 
         public object Invoke(string methodName, params object[] parameters)
         {
-            MethodInfo methodInfo = ReflectionHelper.FindMethodInfo(typeof(T), methodName, parameters);
+            MethodInfo methodInfo = ReflectionHelper.FindMatchedMethodInfo(typeof(T), methodName, parameters);
             if (methodInfo == null)
             {
                 ThrowNotFoundMethodException(methodName);
@@ -139,7 +139,7 @@ namespace Ixsalio.UTAssist
 
         public void Invoke<TResult>(string methodName, Predicate<TResult> resultPredicate, params object[] parameters)
         {
-            MethodInfo methodInfo = ReflectionHelper.FindMethodInfo(typeof(T), methodName, parameters);
+            MethodInfo methodInfo = ReflectionHelper.FindMatchedMethodInfo(typeof(T), methodName, parameters);
             if (methodInfo == null)
             {
                 ThrowNotFoundMethodException(methodName);
@@ -171,7 +171,7 @@ namespace Ixsalio.UTAssist
 
         private static void AssertResult<TResult>(MethodInfo methodInfo, object[] parameters, TResult result, Predicate<TResult> resultPredicate)
         {
-            string message = AssertHelper<T>.BuildMessage(methodInfo, result, parameters);
+            string message = AssertHelper<T>.BuildMessage(methodInfo.Name, result, parameters);
             Microsoft.VisualStudio.TestTools.UnitTesting.Assert.IsTrue(resultPredicate(result), message);
         }
     }

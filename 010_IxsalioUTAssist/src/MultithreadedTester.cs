@@ -190,12 +190,10 @@ namespace Ixsalio.UTAssist
 
         private static bool IsAborted(Thread thread)
         {
-            // Equality checks against single values miss combined ThreadState flags, such as a
-            // thread that is both background and stopped.
-            if (thread.ThreadState == ThreadState.Aborted ||
-                thread.ThreadState == ThreadState.AbortRequested ||
-                thread.ThreadState == ThreadState.Stopped ||
-                thread.ThreadState == ThreadState.StopRequested)
+            if ((thread.ThreadState & ThreadState.Aborted) != 0 ||
+                (thread.ThreadState & ThreadState.AbortRequested) != 0 ||
+                (thread.ThreadState & ThreadState.Stopped) != 0 ||
+                (thread.ThreadState & ThreadState.StopRequested) != 0)
             {
                 return true;
             }
