@@ -48,7 +48,7 @@ namespace Ffms.Business
         public static Ixsalio.DBFramework.DatabaseType DatabaseType
         {
             // Fixed to SQL Server, which the DATEPART and GETDATE conditions rely on.
-            get { return Ixsalio.DBFramework.DatabaseType.SQLServer; }
+            get { return Ixsalio.DBFramework.DatabaseType.SqlServer; }
         }
 
 

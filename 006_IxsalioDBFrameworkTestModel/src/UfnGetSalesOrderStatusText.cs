@@ -2,8 +2,6 @@ using System;
 using System.Xml.Serialization;
 using Ixsalio.DBFramework;
 using Ixsalio.DBFramework.Gateway;
-using Ixsalio.DBFramework.Entity;
-using MF = Ixsalio.DBFramework.MappingFactory;
 using System.Data;
 #pragma warning disable 1591
 namespace Ixsalio.DBFramework.TestModel

@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using Ixsalio.DBFramework;
-using Ixsalio.DBFramework.Entity;
-using MF = Ixsalio.DBFramework.MappingFactory;
 using System.Data;
 using Ixsalio.DBFramework.Gateway;
 #pragma warning disable 1591

@@ -1,0 +1,9 @@
+namespace Ixsalio.DBFramework.Gateway
+{
+    /// <summary>
+    /// 网关标记接口
+    /// </summary>
+    public interface IGateway
+    {
+    }
+}
