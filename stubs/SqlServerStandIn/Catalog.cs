@@ -19,6 +19,7 @@ namespace SqlServerStandIn
         public static void OnOpen(SqliteConnection connection)
         {
             Execute(connection, "CREATE TEMP TABLE sysdatabases (name NVARCHAR(128), dbid SMALLINT, filename NVARCHAR(260))");
+            SchemaCatalog.OnOpen(connection);
         }
 
         /// <summary>
@@ -26,6 +27,7 @@ namespace SqlServerStandIn
         /// </summary>
         public static void BeforeStatement(SqliteConnection connection, string sql)
         {
+            SchemaCatalog.BeforeStatement(connection, sql);
             if (sql.IndexOf("sysdatabases", StringComparison.OrdinalIgnoreCase) >= 0)
             {
                 Execute(connection, "DELETE FROM temp.sysdatabases");

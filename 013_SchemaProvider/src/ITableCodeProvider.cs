@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using System.Data;
+
+namespace SchemaProvider
+{
+    /// <summary>
+    /// Returns string that represents C# codes for table.
+    /// </summary>
+    public interface ITableCodeProvider : ICodeProvider
+    {
+        /// <summary>
+        /// Returns the property name for a column.
+        /// </summary>
+        string ToPropertyName(string columnName);
+
+        /// <summary>
+        /// Returns the field name for a column.
+        /// </summary>
+        string ToFieldName(string columnName);
+
+        /// <summary>
+        /// Returns one private field per column.
+        /// </summary>
+        string MapMemberVariablesBlock(DataColumnCollection columns);
+
+        /// <summary>
+        /// Returns one property per column, with Column attributes when needGateway is true.
+        /// </summary>
+        string MapPropertiesBlock(DataColumnCollection columns, bool needGateway, string identityColumnName, string primaryKeyColumnName, List<ForeignKey> foreignKeys);
+    }
+}
