@@ -26,6 +26,15 @@ namespace TestProject
             }
         }
 
+        /// <summary>
+        /// Writes payments of the current year (and one of last year) on a fresh Ffms schema.
+        /// </summary>
+        [ClassInitialize]
+        public static void ClassInitialize(TestContext context)
+        {
+            FfmsTestData.Load();
+        }
+
         [TestMethod]
         public void ExecuteMonthlyPaymentTest()
         {
