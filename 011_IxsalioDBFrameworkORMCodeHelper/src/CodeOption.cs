@@ -1,5 +1,4 @@
 using System.Data.SqlClient;
-using ISchemaProvider;
 
 namespace Ixsalio.DBFramework.ORMCodeHelper
 {
