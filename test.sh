@@ -9,9 +9,6 @@ port=14330
 targets=("$@")
 [ ${#targets[@]} -gt 0 ] || targets=(Backend.sln)
 
-exec 9>/tmp/backend-standin.lock
-flock 9
-
 for t in "${targets[@]}"; do
   dotnet build "$t" -nologo -v q || exit 1
 done
