@@ -25,6 +25,7 @@ done
 
 status=0
 for t in "${targets[@]}"; do
-  xvfb-run -a dotnet test "$t" --no-build -nologo || status=1
+  # -noreset: the test hosts share one X server, which must not reset when one of them disconnects.
+  xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" dotnet test "$t" --no-build -nologo || status=1
 done
 exit $status
