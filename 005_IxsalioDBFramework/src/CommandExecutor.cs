@@ -19,14 +19,6 @@ namespace Ixsalio.DBFramework
         }
 
         /// <summary>
-        /// 执行命令所用的数据库
-        /// </summary>
-        public IDatabase Database
-        {
-            get { return _database; }
-        }
-
-        /// <summary>
         /// 执行命令并返回结果表
         /// </summary>
         public DataTable ExecuteDataTable(string commandText, bool isProcedure)

@@ -9,12 +9,20 @@ namespace Ixsalio.DBFramework.Gateway
         private DatabaseType _databaseType;
 
         /// <summary>
+        /// 以数据库类型和连接字符串创建配置
+        /// </summary>
+        public GatewayConfig(DatabaseType databaseType, string connectionString)
+        {
+            _databaseType = databaseType;
+            _connectionString = connectionString;
+        }
+
+        /// <summary>
         /// 数据库连接字符串
         /// </summary>
         public string ConnectionString
         {
             get { return _connectionString; }
-            set { _connectionString = value; }
         }
 
         /// <summary>
@@ -23,7 +31,6 @@ namespace Ixsalio.DBFramework.Gateway
         public DatabaseType DatabaseType
         {
             get { return _databaseType; }
-            set { _databaseType = value; }
         }
     }
 }

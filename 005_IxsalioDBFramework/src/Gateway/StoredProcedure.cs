@@ -19,10 +19,7 @@ namespace Ixsalio.DBFramework.Gateway
         /// </summary>
         public static void InitializeGateway(DatabaseType dbType, string connectionString)
         {
-            GatewayConfig config = new GatewayConfig();
-            config.DatabaseType = dbType;
-            config.ConnectionString = connectionString;
-            _config = config;
+            _config = new GatewayConfig(dbType, connectionString);
         }
 
         /// <summary>

@@ -14,11 +14,6 @@ namespace Ixsalio.DBFramework.Reflection
         /// </summary>
         static public ColumnAttribute GetColumnAttribute(PropertyInfo propertyInfo)
         {
-            if (propertyInfo == null)
-            {
-                return null;
-            }
-
             return Attribute.GetCustomAttribute(propertyInfo, typeof(ColumnAttribute), true) as ColumnAttribute;
         }
 
@@ -45,11 +40,6 @@ namespace Ixsalio.DBFramework.Reflection
         /// </summary>
         static public TableAttribute GetTableAttribute(Type type)
         {
-            if (type == null)
-            {
-                return null;
-            }
-
             return Attribute.GetCustomAttribute(type, typeof(TableAttribute), true) as TableAttribute;
         }
 
@@ -58,11 +48,6 @@ namespace Ixsalio.DBFramework.Reflection
         /// </summary>
         static public string ReflectTableName(Type type)
         {
-            if (type == null)
-            {
-                return null;
-            }
-
             TableAttribute tableAttribute = GetTableAttribute(type);
             if (tableAttribute == null || string.IsNullOrEmpty(tableAttribute.TableName))
             {
@@ -76,11 +61,6 @@ namespace Ixsalio.DBFramework.Reflection
         /// </summary>
         static public ProcedureAttribute GetProcedureAttribute(Type type)
         {
-            if (type == null)
-            {
-                return null;
-            }
-
             return Attribute.GetCustomAttribute(type, typeof(ProcedureAttribute), true) as ProcedureAttribute;
         }
 
@@ -89,11 +69,6 @@ namespace Ixsalio.DBFramework.Reflection
         /// </summary>
         static public ParameterAttribute GetParameterAttribute(PropertyInfo propertyInfo)
         {
-            if (propertyInfo == null)
-            {
-                return null;
-            }
-
             return Attribute.GetCustomAttribute(propertyInfo, typeof(ParameterAttribute), true) as ParameterAttribute;
         }
     }
