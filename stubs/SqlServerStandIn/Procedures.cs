@@ -11,11 +11,14 @@ using Microsoft.Data.Sqlite;
 namespace SqlServerStandIn
 {
     /// <summary>
-    /// A parameter of a stored procedure; Name is lower-case with its '@'.
+    /// A parameter of a stored procedure; Name is lower-case with its '@', DeclaredName and Type as
+    /// the CREATE PROCEDURE text writes them.
     /// </summary>
     internal sealed class ProcedureParameter
     {
         public string Name;
+        public string DeclaredName;
+        public string Type;
         public string Default;
         public bool Output;
     }
@@ -29,6 +32,7 @@ namespace SqlServerStandIn
         private static readonly Regex _parameter = new Regex(@"^\s*(?<name>@[\w@#$]+)\s+(?:as\s+)?(?<type>[\w\[\]]+(?:\s*\([^)]*\))?)(?:\s*=\s*(?<default>.+?))?(?<output>\s+out(?:put)?)?(?:\s+readonly)?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
         public string Name;
+        public string DeclaredName;
         public List<ProcedureParameter> Parameters = new List<ProcedureParameter>();
         public List<string> Body;
 
@@ -39,7 +43,8 @@ namespace SqlServerStandIn
         {
             Match match = _create.Match(definition);
             if (!match.Success) throw new SqlError(102, "Incorrect syntax near 'PROCEDURE'.");
-            Procedure procedure = new Procedure { Name = Procedures.Normalize(match.Groups["name"].Value) };
+            string declaredName = Procedures.Unqualify(match.Groups["name"].Value);
+            Procedure procedure = new Procedure { Name = declaredName.ToLowerInvariant(), DeclaredName = declaredName };
             string parameters = match.Groups["params"].Value.Trim();
             if (parameters.StartsWith("(") && parameters.EndsWith(")")) parameters = parameters.Substring(1, parameters.Length - 2);
             foreach (string text in SplitTopLevel(parameters).Where(p => p.Trim().Length > 0))
@@ -49,6 +54,8 @@ namespace SqlServerStandIn
                 procedure.Parameters.Add(new ProcedureParameter
                 {
                     Name = p.Groups["name"].Value.ToLowerInvariant(),
+                    DeclaredName = p.Groups["name"].Value,
+                    Type = p.Groups["type"].Value,
                     Default = p.Groups["default"].Success ? p.Groups["default"].Value : null,
                     Output = p.Groups["output"].Success,
                 });
@@ -91,9 +98,17 @@ namespace SqlServerStandIn
         /// </summary>
         public static string Normalize(string name)
         {
+            return Unqualify(name).ToLowerInvariant();
+        }
+
+        /// <summary>
+        /// A procedure name without brackets, owner or database.
+        /// </summary>
+        public static string Unqualify(string name)
+        {
             string last = name.Trim().Split('.').Last().Trim();
             if (last.StartsWith("[") && last.EndsWith("]")) last = last.Substring(1, last.Length - 2);
-            return last.ToLowerInvariant();
+            return last;
         }
 
         public static void Create(SqliteConnection connection, string definition)

@@ -18,8 +18,6 @@ namespace SqlServerStandIn
     {
         private static readonly string[] _refreshed = { "sysobjects", "syscolumns", "sysindexes", "sysindexkeys", "sysforeignkeys" };
 
-        private static readonly Regex _procedureName = new Regex(@"^\s*create\s+proc(?:edure)?\s+(?:(?:\[[^\]]+\]|[\w#$]+)\s*\.\s*)*(?<name>\[[^\]]+\]|[\w#$]+)", RegexOptions.IgnoreCase);
-
         /// <summary>
         /// SQL Server 2000 base types: xtype and the fixed length (0 when the length is declared).
         /// </summary>
@@ -112,17 +110,14 @@ namespace SqlServerStandIn
             if (Query(connection, "SELECT 1 FROM main.sqlite_master WHERE name = 'standin_procedures'").Count == 0) return;
             foreach (object[] row in Query(connection, "SELECT definition FROM main.standin_procedures ORDER BY name"))
             {
-                string definition = (string)row[0];
-                Procedure procedure = Procedure.Parse(definition);
+                Procedure procedure = Procedure.Parse((string)row[0]);
                 int id = ids.Count + 1;
                 ids[procedure.Name] = id;
-                string name = _procedureName.Match(definition).Groups["name"].Value.Trim('[', ']');
-                Execute(connection, "INSERT INTO temp.sysobjects VALUES (@name, @id, 'P', 1, 0)", ("@name", name), ("@id", id));
+                Execute(connection, "INSERT INTO temp.sysobjects VALUES (@name, @id, 'P', 1, 0)", ("@name", procedure.DeclaredName), ("@id", id));
                 for (int i = 0; i < procedure.Parameters.Count; i++)
                 {
                     ProcedureParameter parameter = procedure.Parameters[i];
-                    Match declared = Regex.Match(definition, @"(?<![\w@#$])" + Regex.Escape(parameter.Name) + @"\s+(?:as\s+)?(?<type>[\w\[\]]+(?:\s*\([^)]*\))?)", RegexOptions.IgnoreCase);
-                    AddColumn(connection, id, declared.Value.Substring(0, parameter.Name.Length), declared.Groups["type"].Value, i + 1, 0, parameter.Output ? 1 : 0);
+                    AddColumn(connection, id, parameter.DeclaredName, parameter.Type, i + 1, 0, parameter.Output ? 1 : 0);
                 }
             }
         }
