@@ -186,8 +186,8 @@ namespace Ffms.Business
         /// </summary>
         public static double FeeOfDate(DateTime payDate)
         {
-            Expression expression = Expression.Between("PayDate",
-                payDate.Date, payDate.Date.AddDays(1));
+            Expression expression = Expression.GreaterEqual("PayDate", payDate.Date)
+                & Expression.Less("PayDate", payDate.Date.AddDays(1));
 
             double result = Sum("Fee", expression);
             return Math.Round(result, 2);

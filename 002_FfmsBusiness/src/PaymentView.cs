@@ -87,12 +87,12 @@ namespace Ffms.Business
 
         /// <summary>
         /// Taking Date drops the time part, so any time on a day gives the same range, from that
-        /// midnight to the next.
+        /// midnight up to, but not including, the next.
         /// </summary>
         public static List<PaymentView> ListOfDate(DateTime payDate)
         {
-            Expression expression = Expression.Between("PayDate",
-                payDate.Date, payDate.Date.AddDays(1));
+            Expression expression = Expression.GreaterEqual("PayDate", payDate.Date)
+                & Expression.Less("PayDate", payDate.Date.AddDays(1));
 
             return Find(expression);
         }

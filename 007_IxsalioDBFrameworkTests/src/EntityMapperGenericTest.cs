@@ -379,7 +379,7 @@ namespace Ixsalio.DBFramework.Tests
             #endregion
             TestCase operation = new TestCase(typeof(EntityMapper<Student>), "CopyToEntities");
             operation.Execute(entities, adaptedTable);
-            operation.AssertResult<List<Student>>((List<Student> p) => p.Count == entities.Count, entities);
+            operation.AssertResult<List<Student>>((List<Student> p) => p.Count == adaptedTable.Rows.Count, entities);
             operation.AssertResult<List<Student>>((List<Student> p) => p[0].StudentID == 100 && p[1].StudentID == 101, entities);
 	    
             // Null list, null table, or both must be ignored without throwing.
@@ -401,7 +401,7 @@ namespace Ixsalio.DBFramework.Tests
             #endregion
             TestCase operation = new TestCase(typeof(EntityMapper<Student>), "CopyToEntities");
             operation.Execute(entities, adaptedRows);
-            operation.AssertResult<List<Student>>((List<Student> p) => p.Count == entities.Count, entities);
+            operation.AssertResult<List<Student>>((List<Student> p) => p.Count == adaptedRows.Count, entities);
             operation.AssertResult<List<Student>>((List<Student> p) => p[0].StudentID == 100 && p[1].StudentID == 101, entities);
 	    
             operation.Execute(entities, null);

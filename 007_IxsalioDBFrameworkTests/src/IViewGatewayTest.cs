@@ -46,12 +46,11 @@ namespace Ixsalio.DBFramework.Tests
         [TestMethod()]
         public void ExistsByIdTest()
         {
-            // The vendor with id 1 must exist in the test database; this test asserts nothing, so
-            // it fails only if retrieval or the existence check throws.
+            // The vendor with id 1 must exist in the test database.
             IViewGateway target = new Ixsalio.DBFramework.TestModel.Purchasing.Vendor() { VendorId = 1, };
             target.RetrieveById();
-            // The result is not checked, so a false answer still passes.
             bool actual = target.ExistsById();
+            Assert.IsTrue(actual);
         }
     }
 }

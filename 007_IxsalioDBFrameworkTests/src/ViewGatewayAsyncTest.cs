@@ -41,7 +41,8 @@ namespace Ixsalio.DBFramework.Tests
         /// <summary>
         ///ListAll 的测试
         ///</summary>
-        void ListAllVendor()
+        [TestMethod()]
+        public void ListAllVendor()
         {
             // Needs a reachable database with at least one vendor row; an empty table fails this
             // check.
@@ -53,7 +54,8 @@ namespace Ixsalio.DBFramework.Tests
         /// <summary>
         ///RetrieveById 的测试
         ///</summary>
-        void RetrieveById()
+        [TestMethod()]
+        public void RetrieveById()
         {
             Vendor target = new Vendor();
             // Loads by the key already set on the entity, so the key must be assigned before
@@ -66,7 +68,8 @@ namespace Ixsalio.DBFramework.Tests
         /// <summary>
         ///DistinctVendorNames 的测试
         ///</summary>
-        void DistinctVendorNames()
+        [TestMethod()]
+        public void DistinctVendorNames()
         {
             List<string> actual = Vendor.DistinctVendorNames();
             // Sorting puts equal names next to each other, so comparing neighbours is enough to

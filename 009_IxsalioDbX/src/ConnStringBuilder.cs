@@ -1,4 +1,6 @@
 using System;
+using System.Data.Common;
+using System.Text;
 
 namespace Ixsalio.DbX
 {
@@ -60,17 +62,21 @@ namespace Ixsalio.DbX
         /// <returns>生成的连接字符串</returns>
         public static string Build(DBMSType CurrentDbType)
         {
-            // No case handles Oracle. For that value the previously built string is returned
-            // unchanged, or null if nothing has been built yet.
+            // Any value outside the enum returns the previously built string unchanged, or null if
+            // nothing has been built yet.
             switch (CurrentDbType)
             {
                 case DBMSType.SqlServer:
-                    // The values are concatenated as they are, so a ';' inside one of them changes
-                    // the keywords that follow.
-                    m_ConnetionString = "packet size=4096;user id=" + m_UserName + ";pwd=" + m_Password + ";data source=" + m_Server + ";persist security info=False;initial catalog=" + m_Database;
+                    // The user name and password are quoted where needed, so a ';' inside one of
+                    // them stays part of the value.
+                    m_ConnetionString = "packet size=4096;" + BuildKeyValue("user id", m_UserName) + ";" + BuildKeyValue("pwd", m_Password) + ";data source=" + m_Server + ";persist security info=False;initial catalog=" + m_Database;
+                    break;
+                case DBMSType.Oracle:
+                    // Server is the Oracle net service name; there is no database name.
+                    m_ConnetionString = "data source=" + m_Server + ";" + BuildKeyValue("user id", m_UserName) + ";" + BuildKeyValue("password", m_Password) + ";persist security info=False";
                     break;
                 case DBMSType.OleDb:
-                    m_ConnetionString = "User ID=" + m_UserName + " ; pwd=" + m_Password + ";Data Source=" + m_Server + ";Tag with column collation when possible=False;Initial Catalog=" + m_Database + ";Use Procedure for Prepare=1;Auto Translate=True;Persist Security Info=False;Provider=SQLOLEDB.1;Use Encryption for Data=False;Packet Size=4096";
+                    m_ConnetionString = BuildKeyValue("User ID", m_UserName) + " ; " + BuildKeyValue("pwd", m_Password) + ";Data Source=" + m_Server + ";Tag with column collation when possible=False;Initial Catalog=" + m_Database + ";Use Procedure for Prepare=1;Auto Translate=True;Persist Security Info=False;Provider=SQLOLEDB.1;Use Encryption for Data=False;Packet Size=4096";
                     break;
             }
 
@@ -90,6 +96,10 @@ namespace Ixsalio.DbX
                     // Server is used as both the workstation id and the data source.
                     m_ConnetionString = "workstation id=" + m_Server + ";packet size=4096;integrated security=SSPI;data source=" + m_Server + ";persist security info=False;initial catalog=" + m_Database;
                     break;
+                case DBMSType.Oracle:
+                    // This uses operating system authentication, so UserName and Password are ignored.
+                    m_ConnetionString = "data source=" + m_Server + ";integrated security=true;persist security info=False";
+                    break;
                 case DBMSType.OleDb:
                     // Here Database is the Jet database file path. The string opens an Access file
                     // with Share Deny None.
@@ -98,6 +108,18 @@ namespace Ixsalio.DbX
             }
 
             return m_ConnetionString;
+        }
+
+        /// <summary>
+        /// 生成一个连接字符串键值对，值中含有 ';' 等字符时加上引号
+        /// </summary>
+        /// <param name="Keyword">键名</param>
+        /// <param name="Value">值</param>
+        internal static string BuildKeyValue(string Keyword, string Value)
+        {
+            StringBuilder KeyValue = new StringBuilder();
+            DbConnectionStringBuilder.AppendKeyValuePair(KeyValue, Keyword, Value);
+            return KeyValue.ToString();
         }
 
         #endregion

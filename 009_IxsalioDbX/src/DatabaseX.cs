@@ -210,9 +210,9 @@ namespace Ixsalio.DbX
         public bool Open(string Database, string Server, string UserName, string Password)
         {
             // This builds an SQLOLEDB provider string, so it only suits an OleDb-based connection.
-            // The values are joined in as they are, so a ';' inside one of them starts a new
-            // keyword.
-            this.m_ConnectionString = "User ID=" + UserName + " ; pwd=" + Password + ";Data Source=" + Server + ";Tag with column collation when possible=False;Initial Catalog=" + Database + ";Use Procedure for Prepare=1;Auto Translate=True;Persist Security Info=False;Provider=SQLOLEDB.1;Use Encryption for Data=False;Packet Size=4096";
+            // The user name and password are quoted where needed, so a ';' inside one of them
+            // stays part of the value.
+            this.m_ConnectionString = ConnStringBuilder.BuildKeyValue("User ID", UserName) + " ; " + ConnStringBuilder.BuildKeyValue("pwd", Password) + ";Data Source=" + Server + ";Tag with column collation when possible=False;Initial Catalog=" + Database + ";Use Procedure for Prepare=1;Auto Translate=True;Persist Security Info=False;Provider=SQLOLEDB.1;Use Encryption for Data=False;Packet Size=4096";
             return this.Open();
         }
         /// <summary>
@@ -258,8 +258,8 @@ namespace Ixsalio.DbX
         {
             try
             {
-                // The transaction is kept in a field, and every later ExecuteNonQuery or
-                // ExecuteScalar attaches it to the shared command.
+                // The transaction is kept in a field, and every later execute or fill attaches it
+                // to the shared command.
                 this.m_Transaction = this.m_Connection.BeginTransaction();
                 return true;
             }
@@ -466,11 +466,8 @@ namespace Ixsalio.DbX
             DataSet DataSetX = new DataSet();
             try
             {
+                this.m_Command.Transaction = this.m_Transaction;
                 this.m_Command.CommandText = CommandText;
-                // This empties the DataSet returned by the previous GetDataSet call, because that
-                // object is still m_DataSet at this point.
-                this.m_DataSet.Clear();
-                this.m_DataSet.Tables.Clear();
                 this.m_DataAdapter.Fill(DataSetX);
                 this.m_DataSet = DataSetX;
                 return DataSetX;
@@ -534,6 +531,7 @@ namespace Ixsalio.DbX
             DataTable Table = new DataTable();
             try
             {
+                this.m_Command.Transaction = this.m_Transaction;
                 this.m_Command.CommandText = CommandText;
                 this.m_DataAdapter.Fill(DataSetX);
                 // Only the first result set is kept; any further ones are dropped.
@@ -615,11 +613,13 @@ namespace Ixsalio.DbX
         private bool UpdateRows(DataTable Table, string TableName, string DefaultKeyName)
         {
             string KeyName = DefaultKeyName;
-            // The last column flagged Unique replaces the key name passed in by the caller.
+            // Without a key name from the caller, the last column flagged Unique is the key, else
+            // the first column.
             foreach (DataColumn DC in Table.Columns)
             {
-                if (DC.Unique) KeyName = DC.ColumnName;
+                if (DC.Unique && DefaultKeyName == null) KeyName = DC.ColumnName;
             }
+            if (KeyName == null) KeyName = Table.Columns[0].ColumnName;
             // Every row is written whatever its RowState, including unchanged rows. Deleted rows
             // would throw when their values are read.
             for (int i = 0; i < Table.Rows.Count; i++)
@@ -681,9 +681,9 @@ namespace Ixsalio.DbX
         {
             try
             {
-                // When no key is given, the first column is used as the key. A table with no
-                // columns throws here, and that is reported as false.
-                return UpdateRows(Table, TableName, Table.Columns[0].ColumnName);
+                // When no key is given, a Unique column or else the first column is the key. A
+                // table with no columns throws, and that is reported as false.
+                return UpdateRows(Table, TableName, null);
             }
             catch (Exception e)
             {

@@ -41,8 +41,7 @@ namespace Ixsalio.DbX
                     break;
             }
            
-            // A new object is created on every call, but it passes through a static field shared
-            // by all callers and threads.
+            // A new object is created on every call; the field it passes through is per thread.
             return m_Parameter;
         }
 
@@ -97,9 +96,12 @@ namespace Ixsalio.DbX
         #region Private Members
 
         /// <summary>
-        /// These static fields hold only the most recent result; nothing reads them between calls.
+        /// These static fields hold only each thread's most recent result; nothing reads them
+        /// between calls.
         /// </summary>
+        [System.ThreadStatic]
         private static IDataParameter   m_Parameter = new SqlParameter();
+        [System.ThreadStatic]
         private static IDataParameter[] m_Parameters;
 
         #endregion

@@ -57,7 +57,8 @@ namespace TestProject
 
 
         /// <summary>
-        /// Any time of 15 January covers that whole day and not the 16th; 10.1 + 20.2 rounds to 30.3.
+        /// Any time of 15 January covers that whole day and not the payment at midnight of the 16th;
+        /// 10.1 + 20.2 rounds to 30.3.
         /// </summary>
         [TestMethod]
         public void FeeOfDateTest()
@@ -96,7 +97,7 @@ namespace TestProject
             CollectionAssert.AreEquivalent(new[]
             {
                 new DateTime(Year, 1, 15, 9, 30, 0), new DateTime(Year, 1, 15, 18, 0, 0),
-                new DateTime(Year, 1, 16, 10, 0, 0), new DateTime(Year, 12, 31, 23, 0, 0)
+                new DateTime(Year, 1, 16), new DateTime(Year, 12, 31, 23, 0, 0)
             }, dates);
         }
 

@@ -45,7 +45,7 @@ namespace TestProject
 
                 Pay(connection, FoodId, 10.1, new DateTime(Year, 1, 15, 9, 30, 0), AnnId, "Lunch");
                 Pay(connection, RentId, 20.2, new DateTime(Year, 1, 15, 18, 0, 0), BobId, "Garage");
-                Pay(connection, FunId, 5, new DateTime(Year, 1, 16, 10, 0, 0), AnnId, null);
+                Pay(connection, FunId, 5, new DateTime(Year, 1, 16), AnnId, null);
                 Pay(connection, RentId, 100, new DateTime(Year, 12, 31, 23, 0, 0), BobId, "Flat");
                 Pay(connection, FunId, 2, new DateTime(Year, 12, 31, 23, 0, 0), AnnId, null);
                 Pay(connection, FoodId, 3.25, new DateTime(Year - 1, 1, 20, 12, 0, 0), BobId, null);

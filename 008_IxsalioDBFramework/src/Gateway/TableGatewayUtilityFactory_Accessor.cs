@@ -84,11 +84,11 @@ namespace Ixsalio.DBFramework.Gateway
 				(Ixsalio.DBFramework.DatabaseType) databaseType, 
 				(string) connectionString};
             object result = m_privateType.InvokeStatic(@"CreateInstance", inputArguments, inputArgumentsValue);
-            Type returnTypeGeneratorType = typeof(ITableGatewayUtility<T>);
-            if (returnTypeGeneratorType.IsSubclassOf(typeof(BaseShadow)))
+            Type returnTypeGeneratorType = typeof(ITableGatewayUtility_Impl<T>);
+            if (result != null && returnTypeGeneratorType.IsSubclassOf(typeof(BaseShadow)))
             {
-                // If the declared return type is an accessor, its static AttachShadow wraps the
-                // raw result before the cast below.
+                // The accessor implementation's static AttachShadow wraps the raw result before
+                // the cast below; a null result stays null.
                 MethodInfo shadowAttachMethod = returnTypeGeneratorType.GetMethod("AttachShadow");
                 object[] inputArgumentsShadowAttachMethod = new object[]{result};
                 result = shadowAttachMethod.Invoke(null, inputArgumentsShadowAttachMethod);

@@ -463,11 +463,10 @@ namespace Ixsalio.DBFramework.Gateway
             
             returnValue = m_privateType.InvokeStatic("CreateGatewayUtility", argumentTypes, arguments);
             
-            // The result is only wrapped when the utility type derives from BaseShadow; otherwise
-            // the raw object is cast straight to the accessor interface, and that cast throws if
-            // the object does not implement it.
-            Type sc_dollar_attach_type = typeof(global::Ixsalio.DBFramework.Gateway.ITableGatewayUtility<T>);
-            if(sc_dollar_attach_type.IsSubclassOf(typeof(global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))){
+            // A non-null result is wrapped by the accessor implementation, which derives from
+            // BaseShadow, before the cast to the accessor interface.
+            Type sc_dollar_attach_type = typeof(global::Ixsalio.DBFramework.Gateway.ITableGatewayUtility_Impl<T>);
+            if(returnValue != null && sc_dollar_attach_type.IsSubclassOf(typeof(global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))){
                 var sc_dollar_attach_method = sc_dollar_attach_type.GetMethod("AttachShadow");
                 returnValue = sc_dollar_attach_method.Invoke(null, new object[]{returnValue});
             }

@@ -1,3 +1,4 @@
+using System.Data.Common;
 using System.Data.OleDb;
 using System.Data.OracleClient;
 using System.Data.SqlClient;
@@ -24,7 +25,7 @@ namespace Ixsalio.DbX.Tests
             IDbX db = new SqlServerX();
             Assert.IsTrue(db.Open(built));
             db.Close();
-            Assert.AreEqual(built, ConnStringBuilder.Build(DBMSType.Oracle));
+            StringAssert.StartsWith(ConnStringBuilder.Build(DBMSType.Oracle), "data source=" + settings.DataSource + ";");
             StringAssert.Contains(ConnStringBuilder.Build(DBMSType.OleDb), "Provider=SQLOLEDB.1");
         }
 
@@ -35,6 +36,26 @@ namespace Ixsalio.DbX.Tests
             ConnStringBuilder.Database = "Shop.mdb";
             StringAssert.Contains(ConnStringBuilder.BuildLocal(DBMSType.SqlServer), "integrated security=SSPI;data source=HOST;");
             StringAssert.Contains(ConnStringBuilder.BuildLocal(DBMSType.OleDb), "Data Source=Shop.mdb;");
+            StringAssert.StartsWith(ConnStringBuilder.BuildLocal(DBMSType.Oracle), "data source=HOST;integrated security=");
+        }
+
+        /// <summary>
+        /// A ';' in a user name or password stays inside the value and adds no keyword.
+        /// </summary>
+        [TestMethod]
+        public void SeparatorsStayInsideValues()
+        {
+            ConnStringBuilder.UserName = "sa";
+            ConnStringBuilder.Password = "pa;Initial Catalog=master";
+            ConnStringBuilder.Database = "Shop";
+            SqlConnectionStringBuilder built = new SqlConnectionStringBuilder(ConnStringBuilder.Build(DBMSType.SqlServer));
+            Assert.AreEqual("pa;Initial Catalog=master", built.Password);
+            Assert.AreEqual("Shop", built.InitialCatalog);
+            SqlServerX db = new SqlServerX();
+            Assert.ThrowsException<DbException>(() => db.Open("Shop", "HOST", "sa", "pa;Provider=Other"));
+            DbConnectionStringBuilder opened = new DbConnectionStringBuilder { ConnectionString = db.ConnectionString };
+            Assert.AreEqual("pa;Provider=Other", opened["pwd"]);
+            Assert.AreEqual("SQLOLEDB.1", opened["Provider"]);
         }
 
         [TestMethod]

@@ -91,6 +91,8 @@ namespace Ixsalio.DbX.Tests
             Assert.AreEqual(2, ds.Tables.Count);
             Assert.AreEqual("apple", ds.Tables[0].Rows[0]["Name"]);
             Assert.AreEqual("pear", ds.Tables[1].Rows[0][0]);
+            _db.GetDataSet("select Name from DbXItem where 1 = 0");
+            Assert.AreEqual(2, ds.Tables[0].Rows.Count);
         }
 
         [TestMethod]
@@ -142,6 +144,7 @@ namespace Ixsalio.DbX.Tests
         public void CommitKeepsChanges()
         {
             Assert.IsTrue(_db.BeginTransaction());
+            Assert.AreEqual(2, _db.GetDataSet("select Id from DbXItem").Tables[0].Rows.Count);
             _db.ExecuteNonQuery("insert into DbXItem (Name, Qty) values ('fig', 1)");
             Assert.IsTrue(_db.Commit());
             Assert.AreEqual(3, Count());
@@ -151,6 +154,7 @@ namespace Ixsalio.DbX.Tests
         public void RollbackDropsChanges()
         {
             Assert.IsTrue(_db.BeginTransaction());
+            Assert.AreEqual(2, _db.GetDataTable("select Id from DbXItem").Rows.Count);
             _db.ExecuteNonQuery("insert into DbXItem (Name, Qty) values ('fig', 1)");
             Assert.IsTrue(_db.Rollback());
             Assert.AreEqual(2, Count());
