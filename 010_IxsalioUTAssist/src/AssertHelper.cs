@@ -119,7 +119,7 @@ namespace Ixsalio.UTAssist
                     // A null value for a value type is shown as default(TypeName) instead of null.
                     msg += parameterInfos[i].ParameterType.IsClass
                                ? "null, "
-                               : "default(" + parameterInfos[i].ParameterType.Name + ")";
+                               : "default(" + parameterInfos[i].ParameterType.Name + "),";
                 }
                 else
                 {

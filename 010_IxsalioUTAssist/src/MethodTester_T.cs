@@ -42,7 +42,8 @@ namespace Ixsalio.UTAssist
 
         private void InvokeWithNullParameters(MethodInfo methodInfo)
         {
-            if (methodInfo == null) return;
+            // Generic methods are skipped because Invoke cannot run an open generic method.
+            if (methodInfo == null || methodInfo.IsGenericMethod) return;
 
             List<ArrayList> parameterSets = ParameterHelper.CreateParameterSet(methodInfo);
             // An empty set list means the method is called once with no arguments; a method that
@@ -89,9 +90,7 @@ namespace Ixsalio.UTAssist
 
         private static void ThrowNotFoundMethodException(string methodName)
         {
-            // Not-found is reported as ArgumentNullException, so callers catching by type must
-            // expect that type.
-            throw new ArgumentNullException("methodName", string.Format(MessageResource.NotFoundMethod, methodName));
+            throw new ArgumentException(string.Format(MessageResource.NotFoundMethod, methodName), "methodName");
         }
 
         public void InvokeWithNull<TResult>(string methodName, Predicate<TResult> resultPredicate)

@@ -22,9 +22,9 @@ namespace Ixsalio.UTAssist
             testEntities.Sort();
             for (int i = 0; i < entities.Count; i++)
             {
-                // IndexOf finds the first equal item, so a list with duplicates can return false
-                // even when it is sorted. For example, [1,1] gives IndexOf(1)=0 at i=1.
-                if (testEntities.IndexOf(entities[i]) != i)
+                // Each item must sort equal to the item at its place in the sorted copy, so
+                // duplicates keep an ordered list ordered.
+                if (Comparer<T>.Default.Compare(testEntities[i], entities[i]) != 0)
                 {
                     return false;
                 }
@@ -47,10 +47,10 @@ namespace Ixsalio.UTAssist
             List<T> testEntities = new List<T>();
             testEntities.AddRange(entities);
             testEntities.Sort(comparer);
-            // The same first-match rule applies here, and IndexOf uses Equals, not the comparer.
+            // The same rule applies here, with the comparer deciding which items sort equal.
             for (int i = 0; i < entities.Count; i++)
             {
-                if (testEntities.IndexOf(entities[i]) != i)
+                if (comparer.Compare(testEntities[i], entities[i]) != 0)
                 {
                     return false;
                 }

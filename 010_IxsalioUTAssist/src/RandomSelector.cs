@@ -18,13 +18,18 @@ namespace Ixsalio.UTAssist
             // Returns default(T) when the list is null or empty, so the caller cannot tell an
             // empty list from a stored default value.
             if (entities == null || entities.Count <= 0) return default(T);
-            // A new Random is seeded from the clock on every call, so calls made close together
-            // can return the same index.
-            System.Random random = new System.Random();
-            // The upper bound is exclusive, so the index always falls in 0..Count-1.
-            int index = random.Next(0, entities.Count);
+            // One generator serves every call, so calls made close together still differ; the
+            // lock keeps it whole across threads. The upper bound is exclusive, so the index
+            // always falls in 0..Count-1.
+            int index;
+            lock (_random)
+            {
+                index = _random.Next(0, entities.Count);
+            }
 
             return entities[index];
         }
+
+        private static readonly System.Random _random = new System.Random();
     }
 }

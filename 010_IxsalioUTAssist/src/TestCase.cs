@@ -81,10 +81,9 @@ namespace Ixsalio.UTAssist
 
         internal static void ThrowNotFoundMethodException(string methodName)
         {
-            // Uses the same exception type as for a null name, but with the not-found message.
-            throw new ArgumentNullException("methodName",
-                                            string.Format(MessageResource.NotFoundMethod,
-                                                          methodName));
+            throw new ArgumentException(string.Format(MessageResource.NotFoundMethod,
+                                                      methodName),
+                                        "methodName");
         }
 
         public void Execute<TResult>(Predicate<TResult> resultPredicate, params object[] parameters)

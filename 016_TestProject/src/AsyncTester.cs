@@ -36,6 +36,7 @@ namespace TestProject
          if (testDelegate == null)
              return false;
             InitInvokeConfig(invokeTimes, delayTime);
+            _callbackTimes = 0;
             for (int i = 0; i < invokeTimes; i++)
             {
                 // The loop index goes in as the async state. TestCallback does not read it.

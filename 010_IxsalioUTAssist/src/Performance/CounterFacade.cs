@@ -67,8 +67,8 @@ namespace Ixsalio.UTAssist.Performance
 
         private void HandleClearSnapshots()
         {
-            // The Count read happens before the lock is taken. Clear runs after the lock is
-            // released, so a count tick that lands in between can add samples that are then lost.
+            // The Count read happens before the lock is taken; the copy and the Clear happen under
+            // it, so no sample is cleared without being delivered.
             if (Snapshots.Count == 0) return;
             lock (_lockedObject)
             {
@@ -77,17 +77,20 @@ namespace Ixsalio.UTAssist.Performance
                     try
                     {
                         // Handlers receive a copy of the snapshots, so clearing the live list
-                        // afterwards does not affect them. BeginInvoke throws when more than one
-                        // handler is attached, and that exception is swallowed here.
+                        // afterwards does not affect them. Each handler is begun on its own,
+                        // because BeginInvoke takes a delegate with a single target.
                         var result = this.Snapshoot();
-                        this.OnClearing.BeginInvoke(this, result, ClearSnapshotsCallback, null);
+                        foreach (ClearSnapshotHandler handler in this.OnClearing.GetInvocationList())
+                        {
+                            handler.BeginInvoke(this, result, ClearSnapshotsCallback, null);
+                        }
                     }
                     catch
                     {
                     }
                 }
+                Snapshots.Clear();
             }
-            Snapshots.Clear();
         }
 
         private void ClearSnapshotsCallback(IAsyncResult r)
@@ -242,9 +245,9 @@ namespace Ixsalio.UTAssist.Performance
 
         public bool AddCounter(string categoryName, string instanceName, string counterName, string machineName)
         {
-            // Only the category and instance are checked. counterName is not checked until
-            // NextValue runs on a timer tick.
+            // The category, the instance and the counter name must exist.
             if (!ValidateInstance(categoryName, instanceName, machineName)) return false;
+            if (string.IsNullOrEmpty(counterName) || !CreateCategoryInstance(categoryName, machineName).CounterExists(counterName)) return false;
             var counter = new PerformanceCounter();
             counter.CategoryName = categoryName;
             counter.CounterName = counterName;
@@ -253,7 +256,10 @@ namespace Ixsalio.UTAssist.Performance
             {
                 counter.MachineName = machineName;
             }
-            Counters.Add(counter);
+            lock (_lockedObject)
+            {
+                Counters.Add(counter);
+            }
             return true;
         }
 
@@ -302,12 +308,19 @@ namespace Ixsalio.UTAssist.Performance
 
         public void ClearCounters()
         {
-            Counters.Clear();
+            lock (_lockedObject)
+            {
+                Counters.ForEach(counter => counter.Dispose());
+                Counters.Clear();
+            }
         }
 
         public void ClearSnapshots()
         {
-            Snapshots.Clear();
+            lock (_lockedObject)
+            {
+                Snapshots.Clear();
+            }
         }
 
         /// <summary>
@@ -316,7 +329,10 @@ namespace Ixsalio.UTAssist.Performance
         public List<CounterSnapshot> Snapshoot()
         {
             var result = new List<CounterSnapshot>();
-            result.AddRange(Snapshots);
+            lock (_lockedObject)
+            {
+                result.AddRange(Snapshots);
+            }
             return result;
         }
     }

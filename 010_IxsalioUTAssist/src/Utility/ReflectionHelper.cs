@@ -217,10 +217,11 @@ namespace Ixsalio.UTAssist.Utility
         /// <returns>
         /// A dictionary stores the <see cref="ValueType"/> and default value pairs.
         /// </returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public static Dictionary<Type, object> MapDefaultValues()
         {
-            // The map is built once and cached. The lazy build is not locked, so two threads
-            // running it at the same time can each build a map.
+            // The map is built once and cached; the method is synchronized, so one thread builds
+            // it while the others wait.
             if (_defaultValues != null) return _defaultValues;
 
             //For numbers

@@ -17,6 +17,22 @@ namespace Ixsalio.UTAssist.Tests
             var tester = new AsyncTester();
             Assert.IsTrue(tester.Invoke(() => Interlocked.Increment(ref calls), 5, 500));
             Assert.AreEqual(5, calls);
+            Assert.IsTrue(tester.Invoke(() => Interlocked.Increment(ref calls), 5, 500));
+            Assert.AreEqual(5, tester.CallbackTimes);
+        }
+
+        /// <summary>
+        /// A call that throws is not counted, and InvokeComplete still returns.
+        /// </summary>
+        [TestMethod]
+        [Timeout(10000)]
+        public void AsyncTester_ThrowingTarget_IsNotCounted()
+        {
+            var tester = new AsyncTester();
+            Assert.IsFalse(tester.Invoke(() => { throw new InvalidOperationException(); }, 2, 300));
+            Assert.AreEqual(0, tester.CallbackTimes);
+            tester.InvokeComplete(() => { throw new InvalidOperationException(); }, 2);
+            Assert.AreEqual(0, tester.CallbackTimes);
         }
 
         [TestMethod]

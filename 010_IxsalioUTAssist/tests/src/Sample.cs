@@ -31,5 +31,14 @@ namespace Ixsalio.UTAssist.Tests
             _calls.Add("Echo(int)");
             return number.ToString();
         }
+
+        /// <summary>
+        /// A generic method, which the testers leave out.
+        /// </summary>
+        public TItem Keep<TItem>(TItem item)
+        {
+            _calls.Add("Keep");
+            return item;
+        }
     }
 }

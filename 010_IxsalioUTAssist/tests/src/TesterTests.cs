@@ -33,7 +33,7 @@ namespace Ixsalio.UTAssist.Tests
             var tester = new MethodTester(typeof(Sample));
             var nullName = Assert.ThrowsException<ArgumentNullException>(() => tester.InvokeWithNull(null));
             StringAssert.Contains(nullName.Message, "does not have null name");
-            var unknown = Assert.ThrowsException<ArgumentNullException>(() => tester.InvokeWithNull("Missing"));
+            var unknown = Assert.ThrowsException<ArgumentException>(() => tester.InvokeWithNull("Missing"));
             StringAssert.Contains(unknown.Message, "Missing isn't a target method");
         }
 
@@ -76,7 +76,7 @@ namespace Ixsalio.UTAssist.Tests
         {
             var tester = new MethodTester<Sample>();
             Assert.ThrowsException<ArgumentNullException>(() => tester.InvokeWithNull(""));
-            var unknown = Assert.ThrowsException<ArgumentNullException>(() => tester.Invoke("Missing"));
+            var unknown = Assert.ThrowsException<ArgumentException>(() => tester.Invoke("Missing"));
             StringAssert.Contains(unknown.Message, "Missing isn't a target method");
         }
 
@@ -94,7 +94,7 @@ namespace Ixsalio.UTAssist.Tests
         [TestMethod]
         public void TestCase_UnknownMethod_Throws()
         {
-            var unknown = Assert.ThrowsException<ArgumentNullException>(() => new TestCase(typeof(Sample), "Missing"));
+            var unknown = Assert.ThrowsException<ArgumentException>(() => new TestCase(typeof(Sample), "Missing"));
             StringAssert.Contains(unknown.Message, "Missing isn't a target method");
         }
 

@@ -20,6 +20,8 @@ namespace Ixsalio.UTAssist.Tests
             Assert.IsFalse(OrderTester.Test(new List<int> { 2, 1, 3 }));
             Assert.IsFalse(OrderTester.Test(new List<int>()));
             Assert.IsTrue(OrderTester.Test(new List<int> { 3, 2, 1 }, Comparer<int>.Create((a, b) => b.CompareTo(a))));
+            Assert.IsTrue(OrderTester.Test(new List<int> { 1, 1, 2 }));
+            Assert.IsTrue(OrderTester.Test(new List<int> { 3, 3, 1 }, Comparer<int>.Create((a, b) => b.CompareTo(a))));
         }
 
         [TestMethod]
