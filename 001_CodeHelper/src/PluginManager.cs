@@ -34,8 +34,8 @@ namespace CodeHelper
 
             foreach (string file in files)
             {
-                // Every file in the folder is loaded as an assembly, whatever its extension; a
-                // file that cannot be loaded throws here and ends the whole scan.
+                // Every file in the folder is tried as an assembly, whatever its extension; a file
+                // that cannot be loaded is skipped.
                 if (IsSchemaProviderPlugin(file))
                 {
                     FileInfo info = new FileInfo(file);
@@ -81,8 +81,8 @@ namespace CodeHelper
                 }
 
                 Type[] interfaces = type.GetInterfaces();
-                // Only the first matching interface per type is used; a type implementing both
-                // ISchemaLoader and a code provider interface fills just one slot.
+                // A type implementing both ISchemaLoader and a code provider interface fills
+                // both slots.
                 foreach (Type interf in interfaces)
                 {
                     if (interf == typeof(ISchemaLoader))
@@ -90,22 +90,18 @@ namespace CodeHelper
                         // Activator needs a public parameterless constructor; without one this
                         // throws.
                         schemaLoader = Activator.CreateInstance(type) as ISchemaLoader;
-                        break;
                     }
                     else if (interf == typeof(IProcedureCodeProvider))
                     {
                         procedureCodeProvider = Activator.CreateInstance(type) as IProcedureCodeProvider;
-                        break;
                     }
                     else if (interf == typeof(ITableCodeProvider))
                     {
                         tableCodeProvider = Activator.CreateInstance(type) as ITableCodeProvider;
-                        break;
                     }
                     else if (interf == typeof(IViewCodeProvider))
                     {
                         viewCodeProvider = Activator.CreateInstance(type) as IViewCodeProvider;
-                        break;
                     }
                 }
             }
@@ -116,7 +112,23 @@ namespace CodeHelper
         /// </summary>
         private static bool IsSchemaProviderPlugin(string filePath)
         {
-            Type[] types = Assembly.LoadFile(filePath).GetTypes();
+            Type[] types;
+            try
+            {
+                types = Assembly.LoadFile(filePath).GetTypes();
+            }
+            catch (BadImageFormatException)
+            {
+                return false;
+            }
+            catch (FileLoadException)
+            {
+                return false;
+            }
+            catch (ReflectionTypeLoadException)
+            {
+                return false;
+            }
             foreach (Type type in types)
             {
                 if (type.IsAbstract)

@@ -66,30 +66,25 @@ namespace Ixsalio.DBFramework.ORMCodeHelper
                     continue;
                 // 检查接口
                 var interfaces = type.GetInterfaces();
+                // A type implementing several of the interfaces fills each of their out parameters.
                 foreach (var typeItem in interfaces)
                 {
                     if (typeItem == typeof(global::SchemaProvider.ISchemaLoader))
                     {
                         // Activator needs a public parameterless constructor on the plugin type.
                         schemaLoader = Activator.CreateInstance(type) as ISchemaLoader;
-                        // Only the first matching interface in GetInterfaces order is used, so a
-                        // type implementing several of them fills one out parameter only.
-                        break;
                     }
                     if (typeItem == typeof(global::SchemaProvider.IProcedureCodeProvider))
                     {
                         procedureCodeProvider = Activator.CreateInstance(type) as IProcedureCodeProvider;
-                        break;
                     }
                     if (typeItem == typeof(global::SchemaProvider.ITableCodeProvider))
                     {
                         tableCodeProvider = Activator.CreateInstance(type) as ITableCodeProvider;
-                        break;
                     }
                     if (typeItem == typeof(global::SchemaProvider.IViewCodeProvider))
                     {
                         viewCodeProvider = Activator.CreateInstance(type) as IViewCodeProvider;
-                        break;
                     }
                 }
             }
@@ -114,8 +109,22 @@ namespace Ixsalio.DBFramework.ORMCodeHelper
                 // Files that are not .NET assemblies are skipped instead of failing the scan.
                 return false;
             }
+            catch (FileLoadException)
+            {
+                // So are files that cannot be read or loaded.
+                return false;
+            }
             // 获取types
-            Type[] types=assembly.GetTypes();
+            Type[] types;
+            try
+            {
+                types = assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException)
+            {
+                // And assemblies whose types need assemblies that cannot be found.
+                return false;
+            }
             foreach (var type in types)
             {
                 // 检查是否抽象类

@@ -298,16 +298,16 @@ namespace SchemaProvider
                 foreach (string item in names)
                 {
                     // The always-false filter returns no rows but keeps the column structure, so
-                    // each DataTable holds only the schema. The name is concatenated unquoted, so
-                    // names that need quoting make the query fail.
-                    DataTable schemaTable = this.Database.ExecuteDataTable("select * from " + item + " where 1 = 2", false);
+                    // each DataTable holds only the schema. The name is a quoted identifier, so
+                    // names with spaces or reserved words work too.
+                    DataTable schemaTable = this.Database.ExecuteDataTable("select * from \"" + item.Replace("\"", "\"\"") + "\" where 1 = 2", false);
                     // The TableName is set before the null check, so a null result throws here,
                     // and the check below never guards anything.
                     schemaTable.TableName = item;
                     if (schemaTable != null)
                     {
-                        // DataSet.Tables.Add throws on a duplicate table name, which would end
-                        // loading through the catch.
+                        // DataSet.Tables.Add throws on a duplicate table name, which ends loading
+                        // through the catch.
                         tempDataSet.Tables.Add(schemaTable);
                     }
                 }
@@ -315,7 +315,10 @@ namespace SchemaProvider
             }
             catch
             {
+                // The connection is closed and the error goes on to the caller, so a failed
+                // load is never taken for a whole one.
                 this.Database.Close();
+                throw;
             }
             return tempDataSet;
         }

@@ -34,10 +34,15 @@ namespace SchemaProvider
                 case "char":
                     csType = "string";
                     break;
-                // Only datetime and smalldatetime map to nullable types. Other value types such as
+                // Only the date and time types map to nullable types. Other value types such as
                 // int, bool and Guid stay non-nullable.
+                case "date":
                 case "datetime":
+                case "datetime2":
                     csType = "DateTime?";
+                    break;
+                case "datetimeoffset":
+                    csType = "DateTimeOffset?";
                     break;
                 case "decimal":
                     csType = "decimal";
@@ -87,6 +92,9 @@ namespace SchemaProvider
                     break;
                 case "text":
                     csType = "string";
+                    break;
+                case "time":
+                    csType = "TimeSpan?";
                     break;
                 // SQL Server timestamp is a binary row version, not a date, so it maps to byte[].
                 case "timestamp":

@@ -99,13 +99,13 @@ namespace SchemaProvider
         }
 
         /// <summary>
-        /// Returns the first key whose Key equals the column name exactly. If none matches, it
-        /// returns a new ForeignKey, never null.
+        /// Returns the first key whose Key equals the column name, case ignored as in IsForeignKey.
+        /// If none matches, it returns a new ForeignKey, never null.
         /// </summary>
         private ForeignKey GetForeignKey(List<ForeignKey> foreignKeys, string columnName)
         {
             foreach(ForeignKey foreignKey in foreignKeys){
-				if(foreignKey.Key==columnName){
+				if(string.Equals(foreignKey.Key, columnName, StringComparison.OrdinalIgnoreCase)){
 					return foreignKey;
 				}
 			}

@@ -61,7 +61,7 @@ public class Sql2000AboutBox_Accessor : BaseShadow
 	/// </summary>
 	/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
 	[ShadowingAttribute("Dispose@1")]
-	public override void Dispose(bool disposing)
+	public void Dispose(bool disposing)
 	{
 		// The bool parameter type is named so Invoke picks Dispose(bool) and not the parameterless
 		// Dispose.

@@ -60,7 +60,7 @@ public class Sql2000ProcedureCodeProvider_Accessor : BaseShadow
 	/// <param name="parameterName">Name of the parameter.</param>
 	/// <returns>Name of the property</returns>
 	[ShadowingAttribute("ToPropertyName@1")]
-	public override string ToPropertyName(string parameterName)
+	public string ToPropertyName(string parameterName)
 	{
 		Type[] paramTypes = new Type[1];
 		object[] paramValues = new object[1];
@@ -76,7 +76,7 @@ public class Sql2000ProcedureCodeProvider_Accessor : BaseShadow
 	/// </summary>
 	/// <param name="name">The name.</param>
 	[ShadowingAttribute("MapClassName@1")]
-	public override string MapClassName(string name)
+	public string MapClassName(string name)
 	{
 		Type[] paramTypes = new Type[1];
 		object[] paramValues = new object[1];
@@ -90,7 +90,7 @@ public class Sql2000ProcedureCodeProvider_Accessor : BaseShadow
 	/// type name the provider returns.
 	/// </summary>
 	[ShadowingAttribute("DBTypeToCSType@1")]
-	public override string DBTypeToCSType(string dbType)
+	public string DBTypeToCSType(string dbType)
 	{
 		Type[] paramTypes = new Type[1];
 		object[] paramValues = new object[1];

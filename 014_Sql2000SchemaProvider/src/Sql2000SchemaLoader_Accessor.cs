@@ -65,7 +65,7 @@ public class Sql2000SchemaLoader_Accessor : BaseShadow
 	/// </summary>
 	/// <value>The connection string.</value>
 	[ShadowingAttribute("ConnectionString")]
-	public override string ConnectionString
+	public string ConnectionString
 	{
 		
 		// The "@0" suffix records the parameter count, which tells the getter apart from the
@@ -98,7 +98,7 @@ public class Sql2000SchemaLoader_Accessor : BaseShadow
 	/// Gets the foreign key table.
 	/// </summary>
 	[ShadowingAttribute("GetForeignKeyTable@0")]
-	public override DataTable GetForeignKeyTable()
+	public DataTable GetForeignKeyTable()
 	{
 		// Failures inside the target method surface from Invoke, not from this wrapper.
 		Type[] paramTypes = new Type[0];
@@ -110,7 +110,7 @@ public class Sql2000SchemaLoader_Accessor : BaseShadow
 	/// Gets the identity table.
 	/// </summary>
 	[ShadowingAttribute("GetIdentityTable@0")]
-	public override DataTable GetIdentityTable()
+	public DataTable GetIdentityTable()
 	{
 		Type[] paramTypes = new Type[0];
 		object[] paramValues = new object[0];
@@ -121,7 +121,7 @@ public class Sql2000SchemaLoader_Accessor : BaseShadow
 	/// Gets the primary key table.
 	/// </summary>
 	[ShadowingAttribute("GetPrimaryKeyTable@0")]
-	public override DataTable GetPrimaryKeyTable()
+	public DataTable GetPrimaryKeyTable()
 	{
 		Type[] paramTypes = new Type[0];
 		object[] paramValues = new object[0];
@@ -132,7 +132,7 @@ public class Sql2000SchemaLoader_Accessor : BaseShadow
 	/// Gets the table names.
 	/// </summary>
 	[ShadowingAttribute("GetTableNames@0")]
-	public override DataTable GetTableNames()
+	public DataTable GetTableNames()
 	{
 		Type[] paramTypes = new Type[0];
 		object[] paramValues = new object[0];
@@ -143,7 +143,7 @@ public class Sql2000SchemaLoader_Accessor : BaseShadow
 	/// Gets the view names table.
 	/// </summary>
 	[ShadowingAttribute("GetViewNames@0")]
-	public override DataTable GetViewNames()
+	public DataTable GetViewNames()
 	{
 		Type[] paramTypes = new Type[0];
 		object[] paramValues = new object[0];
@@ -154,7 +154,7 @@ public class Sql2000SchemaLoader_Accessor : BaseShadow
 	/// Gets the procedure parameter table.
 	/// </summary>
 	[ShadowingAttribute("GetProcedureParameterTable@0")]
-	public override DataTable GetProcedureParameterTable()
+	public DataTable GetProcedureParameterTable()
 	{
 		Type[] paramTypes = new Type[0];
 		object[] paramValues = new object[0];
@@ -165,7 +165,7 @@ public class Sql2000SchemaLoader_Accessor : BaseShadow
 	/// Loads the table schemas.
 	/// </summary>
 	[ShadowingAttribute("LoadTableSchemas@0")]
-	public override DataSet LoadTableSchemas()
+	public DataSet LoadTableSchemas()
 	{
 		// The empty type array keeps this call on the parameterless overload, not on
 		// LoadTableSchemas(bool).
@@ -178,7 +178,7 @@ public class Sql2000SchemaLoader_Accessor : BaseShadow
 	/// Loads the view schemas.
 	/// </summary>
 	[ShadowingAttribute("LoadViewSchemas@0")]
-	public override DataSet LoadViewSchemas()
+	public DataSet LoadViewSchemas()
 	{
 		Type[] paramTypes = new Type[0];
 		object[] paramValues = new object[0];
@@ -205,7 +205,7 @@ public class Sql2000SchemaLoader_Accessor : BaseShadow
 	/// Shows the about box.
 	/// </summary>
 	[ShadowingAttribute("ShowAboutBox@0")]
-	public override void ShowAboutBox()
+	public void ShowAboutBox()
 	{
 		Type[] paramTypes = new Type[0];
 		object[] paramValues = new object[0];

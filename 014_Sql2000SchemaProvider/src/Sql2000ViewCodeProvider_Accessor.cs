@@ -60,7 +60,7 @@ public class Sql2000ViewCodeProvider_Accessor : BaseShadow
 	/// <param name="columnName">Name of the column.</param>
 	/// <returns>Name of the property</returns>
 	[ShadowingAttribute("ToPropertyName@1")]
-	public override string ToPropertyName(string columnName)
+	public string ToPropertyName(string columnName)
 	{
 		Type[] paramTypes = new Type[1];
 		object[] paramValues = new object[1];
@@ -75,7 +75,7 @@ public class Sql2000ViewCodeProvider_Accessor : BaseShadow
 	/// </summary>
 	/// <param name="name">The name.</param>
 	[ShadowingAttribute("MapClassName@1")]
-	public override string MapClassName(string name)
+	public string MapClassName(string name)
 	{
 		Type[] paramTypes = new Type[1];
 		object[] paramValues = new object[1];

@@ -69,6 +69,10 @@ namespace TestProject
             StringAssert.Contains(properties, "[Parameter(Name = \"@total\",Direction=ParameterDirection.Output)]\n        public int Total\n");
             Assert.AreEqual("[Procedure(Name = \"SchemaCountCustomers\")]", target.MapClassAttribute("SchemaCountCustomers"));
             Assert.AreEqual("StoredProcedure<SchemaCountCustomers>", target.MapBaseClassName("dbo.SchemaCountCustomers"));
+            Assert.AreEqual("DateTime?", SqlServerUtility.ToCSType("date"));
+            Assert.AreEqual("DateTime?", SqlServerUtility.ToCSType("datetime2"));
+            Assert.AreEqual("TimeSpan?", SqlServerUtility.ToCSType("time"));
+            Assert.AreEqual("DateTimeOffset?", SqlServerUtility.ToCSType("datetimeoffset"));
         }
     }
 }

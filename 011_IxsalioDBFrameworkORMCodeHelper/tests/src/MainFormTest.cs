@@ -15,8 +15,9 @@ namespace Ixsalio.DBFramework.ORMCodeHelper.Tests
     public class MainFormTest
     {
         /// <summary>
-        /// The plug-in of the Plugins folder reads a table with a foreign key and a procedure with
-        /// an output parameter; the classes written compile against Ixsalio.DBFramework.
+        /// The plug-in of the Plugins folder reads a table with a foreign key, a table whose name
+        /// and column need quoting, and a procedure with an output parameter; the classes written
+        /// compile against Ixsalio.DBFramework.
         /// </summary>
         [TestMethod]
         public void GeneratedClassesCompile()
@@ -25,7 +26,8 @@ namespace Ixsalio.DBFramework.ORMCodeHelper.Tests
             {
                 connection.Open();
                 SqlCommand command = connection.CreateCommand();
-                command.CommandText = "drop procedure if exists OrmAddOrder; drop table if exists OrmOrder; drop table if exists OrmCustomer;"
+                command.CommandText = "drop procedure if exists OrmAddOrder; drop table if exists OrmOrder; drop table if exists OrmCustomer; drop table if exists [Orm Note];"
+                    + " create table [Orm Note] (NoteId int primary key, [Order] int);"
                     + " create table OrmCustomer (CustomerId int identity(1,1) primary key, Name nvarchar(50));"
                     + " create table OrmOrder (OrderId int identity(1,1) primary key, CustomerId int references OrmCustomer (CustomerId), OrderDate datetime, Amount decimal(10,2))";
                 command.ExecuteNonQuery();
@@ -62,6 +64,30 @@ namespace Ixsalio.DBFramework.ORMCodeHelper.Tests
             CompilerResults results = new CSharpCodeProvider().CompileAssemblyFromFile(parameters, files);
             Assert.AreEqual(0, results.Errors.Count, string.Join("\n", results.Errors.Cast<CompilerError>()));
             StringAssert.Contains(File.ReadAllText(files[1]), "ReferenceType=typeof(OrmCustomer)");
+        }
+
+        /// <summary>
+        /// A view that can no longer be read fails the load instead of ending it early in silence.
+        /// </summary>
+        [TestMethod]
+        public void LoadSchemaReportsAViewThatCannotBeRead()
+        {
+            SqlConnectionStringBuilder settings = new SqlConnectionStringBuilder(ConfigManager.GetConnectionString());
+            settings.InitialCatalog = "OrmCodeHelperBrokenView";
+            using (SqlConnection connection = new SqlConnection(settings.ConnectionString))
+            {
+                connection.Open();
+                SqlCommand command = connection.CreateCommand();
+                command.CommandText = "drop view if exists OrmGoneView; drop table if exists OrmGone;"
+                    + " create table OrmGone (GoneId int primary key); create view OrmGoneView as select GoneId from OrmGone; drop table OrmGone";
+                command.ExecuteNonQuery();
+            }
+            string pluginDir = Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "Plugins");
+            using (MainForm form = new MainForm())
+            {
+                form.LoadPlugin(Path.Combine(pluginDir, "Sql2000SchemaProvider.dll"));
+                Assert.ThrowsException<CommandException>(() => form.LoadSchema(settings.ConnectionString));
+            }
         }
     }
 }
