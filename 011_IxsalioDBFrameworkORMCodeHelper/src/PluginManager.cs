@@ -98,11 +98,14 @@ namespace Ixsalio.DBFramework.ORMCodeHelper
         {
             // 尝试加载
             Assembly assembly;
+            Type[] types;
             try
             {
                 // LoadFile needs an absolute path, so pluginDir should be absolute, and the loaded
                 // assembly stays in the process.
                 assembly = Assembly.LoadFile(filePath);
+                // 获取types
+                types = assembly.GetTypes();
             }
             catch (BadImageFormatException)
             {
@@ -113,12 +116,6 @@ namespace Ixsalio.DBFramework.ORMCodeHelper
             {
                 // So are files that cannot be read or loaded.
                 return false;
-            }
-            // 获取types
-            Type[] types;
-            try
-            {
-                types = assembly.GetTypes();
             }
             catch (ReflectionTypeLoadException)
             {
