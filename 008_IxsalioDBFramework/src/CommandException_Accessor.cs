@@ -86,25 +86,9 @@ namespace Ixsalio.DBFramework
         {
             set
             {
-                PrivateObject privateObject = m_privateObject;
-                string fieldName = "_customSource";
-                object fieldValue = value;
                 // A wrapper is unwrapped to its target before storing, so the field never holds an
                 // accessor; null is stored as is.
-                if ((value != null))
-                {
-                    object candidate = fieldValue;
-                    BaseShadow shadow = (candidate as BaseShadow);
-                    if ((candidate is BaseShadow))
-                    {
-                        fieldValue = shadow.Target;
-                    }
-                    else
-                    {
-                        fieldValue = candidate;
-                    }
-                }
-                privateObject.SetField(fieldName, fieldValue);
+                m_privateObject.SetField("_customSource", value == null ? null : value is BaseShadow ? ((BaseShadow)value).Target : value);
             }
         }
 

@@ -98,22 +98,9 @@ namespace Ixsalio.DBFramework
             set
             {
                 // A null value skips the unwrapping and is written to the field as null.
-                if ((value != null))
-                {
-                    object objectValue = value;
-                    BaseShadow internalBaseShadow = (objectValue as BaseShadow);
-                    if ((objectValue is BaseShadow))
-                    {
-                        // A shadow passed in is replaced by the object it wraps, because the
-                        // hidden field must hold the real instance, not the test wrapper.
-                        value = internalBaseShadow.Target;
-                    }
-                    else
-                    {
-                        value = objectValue;
-                    }
-                }
-                this.m_privateObject.SetField("_customSource", value);
+                // A shadow passed in is replaced by the object it wraps, because the
+                // hidden field must hold the real instance, not the test wrapper.
+                this.m_privateObject.SetField("_customSource", value == null ? null : value is BaseShadow ? ((BaseShadow)value).Target : value);
             }
         }
         /// <summary>

@@ -89,30 +89,12 @@ namespace Ixsalio.DBFramework.Reflection
             // arguments happen to be lists.
             paramTypes[0] = typeof(object);
             paramTypes[1] = typeof(object);
-            object targetValue = targetEntity;
-            if ((targetEntity != null))
-            {
-                BaseShadow targetShadow = (targetValue as BaseShadow);
-                if ((targetValue is BaseShadow))
-                {
-                    // Shadows are unwrapped to their targets so the hidden method copies between
-                    // the real entities, not between wrappers.
-                    targetValue = targetShadow.Target;
-                }
-            }
-            paramValues[0] = targetValue;
-            object sourceValue = sourceEntity;
-            if ((sourceEntity != null))
-            {
-                BaseShadow sourceShadow = (sourceValue as BaseShadow);
-                if ((sourceValue is BaseShadow))
-                {
-                    // Null sources pass through unchanged; any null handling is left to the hidden
-                    // method.
-                    sourceValue = sourceShadow.Target;
-                }
-            }
-            paramValues[1] = sourceValue;
+            // Shadows are unwrapped to their targets so the hidden method copies between
+            // the real entities, not between wrappers.
+            paramValues[0] = targetEntity == null ? null : targetEntity is BaseShadow ? ((BaseShadow)targetEntity).Target : targetEntity;
+            // Null sources pass through unchanged; any null handling is left to the hidden
+            // method.
+            paramValues[1] = sourceEntity == null ? null : sourceEntity is BaseShadow ? ((BaseShadow)sourceEntity).Target : sourceEntity;
             EntityUtility_Accessor.m_privateType.InvokeStatic("ShadowCopy", paramTypes, paramValues);
         }
         

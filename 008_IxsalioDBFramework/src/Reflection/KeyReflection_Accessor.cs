@@ -96,17 +96,8 @@ namespace Ixsalio.DBFramework.Reflection
             // parameters.
             paramTypes[1] = Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow.MakeByRefType(typeof(string));
             paramTypes[2] = Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow.MakeByRefType(typeof(object));
-            object entityValue = entity;
-            if ((entity != null))
-            {
-                BaseShadow entityShadow = (entityValue as BaseShadow);
-                if ((entityValue is BaseShadow))
-                {
-                    // Shadows are unwrapped so the hidden method reads keys from the real entity.
-                    entityValue = entityShadow.Target;
-                }
-            }
-            paramValues[0] = entityValue;
+            // Shadows are unwrapped so the hidden method reads keys from the real entity.
+            paramValues[0] = entity == null ? null : entity is BaseShadow ? ((BaseShadow)entity).Target : entity;
             // The incoming ref values are sent in the array, and the hidden method writes its
             // results back into that same array.
             paramValues[1] = key;

@@ -52,27 +52,11 @@ namespace Ixsalio.DBFramework.Reflection
             types1[2] = typeof(bool);
             types1[3] = typeof(List<string>);
             objArray1[0] = dbType;
-            object[] objArray4 = objArray1;
-            int index4 = 1;
-            object obj5 = entity;
             // A null entity is passed through unchanged; only a non-null value is checked for
             // being a shadow.
-            if (entity != null)
-            {
-                object obj6 = obj5;
-                BaseShadow shadow1 = obj6 as BaseShadow;
-                // When a test hands in another accessor, the underlying real object is passed
-                // instead, because the shadowed method cannot accept the wrapper type.
-                if (obj6 is BaseShadow)
-                {
-                    obj5 = shadow1.Target;
-                }
-                else
-                {
-                    obj5 = obj6;
-                }
-            }
-            objArray4[index4] = obj5;
+            // When a test hands in another accessor, the underlying real object is passed
+            // instead, because the shadowed method cannot accept the wrapper type.
+            objArray1[1] = entity == null ? null : entity is BaseShadow ? ((BaseShadow)entity).Target : entity;
             objArray1[2] = updatedById;
             objArray1[3] = propertyNames;
             // InvokeStatic calls the real static method; any exception it throws reaches the test
@@ -92,23 +76,7 @@ namespace Ixsalio.DBFramework.Reflection
             types1[1] = typeof(object);
             types1[2] = typeof(List<string>);
             objArray1[0] = dbType;
-            object[] objArray3 = objArray1;
-            int index3 = 1;
-            object obj4 = entity;
-            if (entity != null)
-            {
-                object obj5 = obj4;
-                BaseShadow shadow1 = obj5 as BaseShadow;
-                if (obj5 is BaseShadow)
-                {
-                    obj4 = shadow1.Target;
-                }
-                else
-                {
-                    obj4 = obj5;
-                }
-            }
-            objArray3[index3] = obj4;
+            objArray1[1] = entity == null ? null : entity is BaseShadow ? ((BaseShadow)entity).Target : entity;
             objArray1[2] = propertyNames;
             return (List<IDataParameter>) m_privateType.InvokeStatic("Insert", types1, objArray1);
         }
@@ -126,23 +94,7 @@ namespace Ixsalio.DBFramework.Reflection
             types1[1] = typeof(object);
             types1[2] = typeof(bool);
             objArray1[0] = dbType;
-            object[] objArray3 = objArray1;
-            int index3 = 1;
-            object obj4 = entity;
-            if (entity != null)
-            {
-                object obj5 = obj4;
-                BaseShadow shadow1 = obj5 as BaseShadow;
-                if (obj5 is BaseShadow)
-                {
-                    obj4 = shadow1.Target;
-                }
-                else
-                {
-                    obj4 = obj5;
-                }
-            }
-            objArray3[index3] = obj4;
+            objArray1[1] = entity == null ? null : entity is BaseShadow ? ((BaseShadow)entity).Target : entity;
             objArray1[2] = ouputIdentity;
             return (IDataParameter) m_privateType.InvokeStatic("GetIdentityParameter", types1, objArray1);
         }
@@ -161,23 +113,7 @@ namespace Ixsalio.DBFramework.Reflection
             types1[2] = typeof(bool);
             types1[3] = typeof(List<string>);
             objArray1[0] = dbType;
-            object[] objArray4 = objArray1;
-            int index4 = 1;
-            object obj5 = entity;
-            if (entity != null)
-            {
-                object obj6 = obj5;
-                BaseShadow shadow1 = obj6 as BaseShadow;
-                if (obj6 is BaseShadow)
-                {
-                    obj5 = shadow1.Target;
-                }
-                else
-                {
-                    obj5 = obj6;
-                }
-            }
-            objArray4[index4] = obj5;
+            objArray1[1] = entity == null ? null : entity is BaseShadow ? ((BaseShadow)entity).Target : entity;
             objArray1[2] = updatedById;
             objArray1[3] = propertyNames;
             return (List<IDataParameter>) m_privateType.InvokeStatic("PropertiesToParametersForUpdate", types1, objArray1);
@@ -195,23 +131,7 @@ namespace Ixsalio.DBFramework.Reflection
             types1[1] = typeof(object);
             types1[2] = typeof(List<string>);
             objArray1[0] = dbType;
-            object[] objArray3 = objArray1;
-            int index3 = 1;
-            object obj4 = entity;
-            if (entity != null)
-            {
-                object obj5 = obj4;
-                BaseShadow shadow1 = obj5 as BaseShadow;
-                if (obj5 is BaseShadow)
-                {
-                    obj4 = shadow1.Target;
-                }
-                else
-                {
-                    obj4 = obj5;
-                }
-            }
-            objArray3[index3] = obj4;
+            objArray1[1] = entity == null ? null : entity is BaseShadow ? ((BaseShadow)entity).Target : entity;
             objArray1[2] = propertyNames;
             return (List<IDataParameter>) m_privateType.InvokeStatic("PropertiesToParametersForInsert", types1, objArray1);
         }
