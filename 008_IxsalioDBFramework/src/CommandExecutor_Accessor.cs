@@ -57,9 +57,9 @@ namespace Ixsalio.DBFramework
             [ShadowingAttribute("get_Database@0")]
             get
             {
-                Type[] args = new Type[] { };
-                object[] value = new object[] { };
-                return (IDatabase)m_privateObject.Invoke("get_Database", args, value);
+                Type[] types = new Type[] { };
+                object[] args = new object[] { };
+                return (IDatabase)m_privateObject.Invoke("get_Database", types, args);
             }
         }
 
@@ -77,9 +77,9 @@ namespace Ixsalio.DBFramework
             [ShadowingAttribute("get_IsInTransaction@0")]
             get
             {
-                Type[] args = new Type[] { };
-                object[] value = new object[] { };
-                return (bool)m_privateObject.Invoke("get_IsInTransaction", args, value);
+                Type[] types = new Type[] { };
+                object[] args = new object[] { };
+                return (bool)m_privateObject.Invoke("get_IsInTransaction", types, args);
             }
         }
 
@@ -90,9 +90,9 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("BeginTransaction@0")]
         public IDbTransaction BeginTransaction()
         {
-            Type[] args = new Type[] { };
-            object[] value = new object[] { };
-            return (IDbTransaction)m_privateObject.Invoke("BeginTransaction", args, value);
+            Type[] types = new Type[] { };
+            object[] args = new object[] { };
+            return (IDbTransaction)m_privateObject.Invoke("BeginTransaction", types, args);
         }
 
         #endregion
@@ -102,9 +102,9 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("BeginTransaction@1")]
         public IDbTransaction BeginTransaction(double activeTime)
         {
-            Type[] args = new Type[] { typeof(double) };
-            object[] value = new object[] { activeTime };
-            return (IDbTransaction)m_privateObject.Invoke("BeginTransaction", args, value);
+            Type[] types = new Type[] { typeof(double) };
+            object[] args = new object[] { activeTime };
+            return (IDbTransaction)m_privateObject.Invoke("BeginTransaction", types, args);
         }
 
         #endregion
@@ -114,9 +114,9 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("BeginTransaction@1")]
         public IDbTransaction BeginTransaction(IsolationLevel isolationLevel)
         {
-            Type[] args = new Type[] { typeof(System.Data.IsolationLevel) };
-            object[] value = new object[] { isolationLevel };
-            return (IDbTransaction)m_privateObject.Invoke("BeginTransaction", args, value);
+            Type[] types = new Type[] { typeof(System.Data.IsolationLevel) };
+            object[] args = new object[] { isolationLevel };
+            return (IDbTransaction)m_privateObject.Invoke("BeginTransaction", types, args);
         }
 
         #endregion
@@ -128,17 +128,17 @@ namespace Ixsalio.DBFramework
         {
             // The order of the types must match the order of the values below, or the wrong
             // overload is chosen or the call fails.
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(System.Data.IsolationLevel),
 				typeof(double)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				isolationLevel,
 				activeTime
 			};
-            return (IDbTransaction)m_privateObject.Invoke("BeginTransaction", args, value);
+            return (IDbTransaction)m_privateObject.Invoke("BeginTransaction", types, args);
         }
 
         #endregion
@@ -148,9 +148,9 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("Commit@0")]
         public bool Commit()
         {
-            Type[] args = new Type[] { };
-            object[] value = new object[] { };
-            return (bool)m_privateObject.Invoke("Commit", args, value);
+            Type[] types = new Type[] { };
+            object[] args = new object[] { };
+            return (bool)m_privateObject.Invoke("Commit", types, args);
         }
 
         #endregion
@@ -160,9 +160,9 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("Rollback@0")]
         public bool Rollback()
         {
-            Type[] args = new Type[] { };
-            object[] value = new object[] { };
-            return (bool)m_privateObject.Invoke("Rollback", args, value);
+            Type[] types = new Type[] { };
+            object[] args = new object[] { };
+            return (bool)m_privateObject.Invoke("Rollback", types, args);
         }
 
         #endregion
@@ -176,9 +176,9 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("CloseConnection@0")]
         public void CloseConnection()
         {
-            Type[] args = new Type[] { };
-            object[] value = new object[] { };
-            m_privateObject.Invoke("CloseConnection", args, value);
+            Type[] types = new Type[] { };
+            object[] args = new object[] { };
+            m_privateObject.Invoke("CloseConnection", types, args);
         }
 
         #endregion
@@ -192,9 +192,9 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("OpenConnection@0")]
         public void OpenConnection()
         {
-            Type[] args = new Type[] { };
-            object[] value = new object[] { };
-            m_privateObject.Invoke("OpenConnection", args, value);
+            Type[] types = new Type[] { };
+            object[] args = new object[] { };
+            m_privateObject.Invoke("OpenConnection", types, args);
         }
 
         #endregion
@@ -204,19 +204,19 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ExecuteReader@2")]
         public IDataReader ExecuteReader(string commandText, bool isProcedure)
         {
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(string),
 				typeof(bool)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				commandText,
 				isProcedure
 			};
             // The returned reader may hold the connection. Dispose of it before calling
             // CloseConnection or Commit in a test.
-            return (IDataReader)m_privateObject.Invoke("ExecuteReader", args, value);
+            return (IDataReader)m_privateObject.Invoke("ExecuteReader", types, args);
         }
 
         #endregion
@@ -226,19 +226,19 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ExecuteReader@3")]
         public IDataReader ExecuteReader(string commandText, bool isProcedure, IDataParameter parameter)
         {
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(string),
 				typeof(bool),
 				typeof(System.Data.IDataParameter)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				commandText,
 				isProcedure,
 				parameter
 			};
-            return (IDataReader)m_privateObject.Invoke("ExecuteReader", args, value);
+            return (IDataReader)m_privateObject.Invoke("ExecuteReader", types, args);
         }
 
         #endregion
@@ -248,19 +248,19 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ExecuteReader@3")]
         public IDataReader ExecuteReader(string commandText, bool isProcedure, IList<IDataParameter> parameters)
         {
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(string),
 				typeof(bool),
 				typeof(System.Collections.Generic.IList<System.Data.IDataParameter>)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				commandText,
 				isProcedure,
 				parameters
 			};
-            return (IDataReader)m_privateObject.Invoke("ExecuteReader", args, value);
+            return (IDataReader)m_privateObject.Invoke("ExecuteReader", types, args);
         }
 
         #endregion
@@ -272,17 +272,17 @@ namespace Ixsalio.DBFramework
         {
             // An empty or null command text is handed on unchanged. Any check is left to the
             // target.
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(string),
 				typeof(bool)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				commandText,
 				isProcedure
 			};
-            return (int)m_privateObject.Invoke("ExecuteNonQuery", args, value);
+            return (int)m_privateObject.Invoke("ExecuteNonQuery", types, args);
         }
 
         #endregion
@@ -296,19 +296,19 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ExecuteNonQuery@3")]
         public int ExecuteNonQuery(string commandText, bool isProcedure, IDataParameter parameter)
         {
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(string),
 				typeof(bool),
 				typeof(System.Data.IDataParameter)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				commandText,
 				isProcedure,
 				parameter
 			};
-            return (int)m_privateObject.Invoke("ExecuteNonQuery", args, value);
+            return (int)m_privateObject.Invoke("ExecuteNonQuery", types, args);
         }
 
         #endregion
@@ -322,19 +322,19 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ExecuteNonQuery@3")]
         public int ExecuteNonQuery(string commandText, bool isProcedure, IList<IDataParameter> parameters)
         {
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(string),
 				typeof(bool),
 				typeof(System.Collections.Generic.IList<System.Data.IDataParameter>)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				commandText,
 				isProcedure,
 				parameters
 			};
-            return (int)m_privateObject.Invoke("ExecuteNonQuery", args, value);
+            return (int)m_privateObject.Invoke("ExecuteNonQuery", types, args);
         }
 
         #endregion
@@ -344,17 +344,17 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ExecuteDataSet@2")]
         public DataSet ExecuteDataSet(string commandText, bool isProcedure)
         {
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(string),
 				typeof(bool)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				commandText,
 				isProcedure
 			};
-            return (DataSet)m_privateObject.Invoke("ExecuteDataSet", args, value);
+            return (DataSet)m_privateObject.Invoke("ExecuteDataSet", types, args);
         }
 
         #endregion
@@ -364,19 +364,19 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ExecuteDataSet@3")]
         public DataSet ExecuteDataSet(string commandText, bool isProcedure, IDataParameter parameter)
         {
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(string),
 				typeof(bool),
 				typeof(System.Data.IDataParameter)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				commandText,
 				isProcedure,
 				parameter
 			};
-            return (DataSet)m_privateObject.Invoke("ExecuteDataSet", args, value);
+            return (DataSet)m_privateObject.Invoke("ExecuteDataSet", types, args);
         }
 
         #endregion
@@ -386,19 +386,19 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ExecuteDataSet@3")]
         public DataSet ExecuteDataSet(string commandText, bool isProcedure, IList<IDataParameter> parameters)
         {
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(string),
 				typeof(bool),
 				typeof(System.Collections.Generic.IList<System.Data.IDataParameter>)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				commandText,
 				isProcedure,
 				parameters
 			};
-            return (DataSet)m_privateObject.Invoke("ExecuteDataSet", args, value);
+            return (DataSet)m_privateObject.Invoke("ExecuteDataSet", types, args);
         }
 
         #endregion
@@ -408,17 +408,17 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ExecuteDataTable@2")]
         public DataTable ExecuteDataTable(string commandText, bool isProcedure)
         {
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(string),
 				typeof(bool)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				commandText,
 				isProcedure
 			};
-            return (DataTable)m_privateObject.Invoke("ExecuteDataTable", args, value);
+            return (DataTable)m_privateObject.Invoke("ExecuteDataTable", types, args);
         }
 
         #endregion
@@ -428,19 +428,19 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ExecuteDataTable@3")]
         public DataTable ExecuteDataTable(string commandText, bool isProcedure, IDataParameter parameter)
         {
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(string),
 				typeof(bool),
 				typeof(System.Data.IDataParameter)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				commandText,
 				isProcedure,
 				parameter
 			};
-            return (DataTable)m_privateObject.Invoke("ExecuteDataTable", args, value);
+            return (DataTable)m_privateObject.Invoke("ExecuteDataTable", types, args);
         }
 
         #endregion
@@ -450,19 +450,19 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ExecuteDataTable@3")]
         public DataTable ExecuteDataTable(string commandText, bool isProcedure, IList<IDataParameter> parameters)
         {
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(string),
 				typeof(bool),
 				typeof(System.Collections.Generic.IList<System.Data.IDataParameter>)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				commandText,
 				isProcedure,
 				parameters
 			};
-            return (DataTable)m_privateObject.Invoke("ExecuteDataTable", args, value);
+            return (DataTable)m_privateObject.Invoke("ExecuteDataTable", types, args);
         }
 
         #endregion
@@ -476,9 +476,9 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ToString@0")]
         public override string ToString()
         {
-            Type[] args = new Type[] { };
-            object[] value = new object[] { };
-            return (string)m_privateObject.Invoke("ToString", args, value);
+            Type[] types = new Type[] { };
+            object[] args = new object[] { };
+            return (string)m_privateObject.Invoke("ToString", types, args);
         }
 
         #endregion

@@ -61,9 +61,9 @@ namespace Ixsalio.DBFramework
             {
                 // An empty type array selects the parameterless getter. Both arrays must stay the
                 // same length and in the same order for Invoke to match a signature.
-                Type[] args = new Type[] { };
-                object[] value = new object[] { };
-                return (bool)m_privateObject.Invoke("get_IsInTransaction", args, value);
+                Type[] types = new Type[] { };
+                object[] args = new object[] { };
+                return (bool)m_privateObject.Invoke("get_IsInTransaction", types, args);
             }
         }
 
@@ -78,9 +78,9 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("BeginTransaction@0")]
         public virtual IDbTransaction BeginTransaction()
         {
-            Type[] args = new Type[] { };
-            object[] value = new object[] { };
-            return (IDbTransaction)m_privateObject.Invoke("BeginTransaction", args, value);
+            Type[] types = new Type[] { };
+            object[] args = new object[] { };
+            return (IDbTransaction)m_privateObject.Invoke("BeginTransaction", types, args);
         }
 
         #endregion
@@ -96,9 +96,9 @@ namespace Ixsalio.DBFramework
         {
             // typeof(double) has to match the parameter type exactly. A float or int type here
             // would not bind to this overload.
-            Type[] args = new Type[] { typeof(double) };
-            object[] value = new object[] { activeTime };
-            return (IDbTransaction)m_privateObject.Invoke("BeginTransaction", args, value);
+            Type[] types = new Type[] { typeof(double) };
+            object[] args = new object[] { activeTime };
+            return (IDbTransaction)m_privateObject.Invoke("BeginTransaction", types, args);
         }
 
         #endregion
@@ -108,9 +108,9 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("BeginTransaction@1")]
         public virtual IDbTransaction BeginTransaction(IsolationLevel isolationLevel)
         {
-            Type[] args = new Type[] { typeof(System.Data.IsolationLevel) };
-            object[] value = new object[] { isolationLevel };
-            return (IDbTransaction)m_privateObject.Invoke("BeginTransaction", args, value);
+            Type[] types = new Type[] { typeof(System.Data.IsolationLevel) };
+            object[] args = new object[] { isolationLevel };
+            return (IDbTransaction)m_privateObject.Invoke("BeginTransaction", types, args);
         }
 
         #endregion
@@ -124,17 +124,17 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("BeginTransaction@2")]
         public virtual IDbTransaction BeginTransaction(IsolationLevel isolationLevel, double activeTime)
         {
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(System.Data.IsolationLevel),
 				typeof(double)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				isolationLevel,
 				activeTime
 			};
-            return (IDbTransaction)m_privateObject.Invoke("BeginTransaction", args, value);
+            return (IDbTransaction)m_privateObject.Invoke("BeginTransaction", types, args);
         }
 
         #endregion
@@ -147,9 +147,9 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("Commit@0")]
         public virtual bool Commit()
         {
-            Type[] args = new Type[] { };
-            object[] value = new object[] { };
-            return (bool)m_privateObject.Invoke("Commit", args, value);
+            Type[] types = new Type[] { };
+            object[] args = new object[] { };
+            return (bool)m_privateObject.Invoke("Commit", types, args);
         }
 
         #endregion
@@ -159,9 +159,9 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("Rollback@0")]
         public virtual bool Rollback()
         {
-            Type[] args = new Type[] { };
-            object[] value = new object[] { };
-            return (bool)m_privateObject.Invoke("Rollback", args, value);
+            Type[] types = new Type[] { };
+            object[] args = new object[] { };
+            return (bool)m_privateObject.Invoke("Rollback", types, args);
         }
 
         #endregion
@@ -175,7 +175,7 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ExecuteNonQuery@3")]
         public virtual int ExecuteNonQuery(string commandText, bool isProcedure, IDataParameter parameter)
         {
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(string),
 				typeof(bool),
@@ -183,13 +183,13 @@ namespace Ixsalio.DBFramework
 			};
             // A null parameter is still passed along. The overload is already fixed by the type
             // array, not by the runtime value.
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				commandText,
 				isProcedure,
 				parameter
 			};
-            return (int)m_privateObject.Invoke("ExecuteNonQuery", args, value);
+            return (int)m_privateObject.Invoke("ExecuteNonQuery", types, args);
         }
 
         #endregion
@@ -199,17 +199,17 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ExecuteNonQuery@2")]
         public virtual int ExecuteNonQuery(string commandText, bool isProcedure)
         {
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(string),
 				typeof(bool)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				commandText,
 				isProcedure
 			};
-            return (int)m_privateObject.Invoke("ExecuteNonQuery", args, value);
+            return (int)m_privateObject.Invoke("ExecuteNonQuery", types, args);
         }
 
         #endregion
@@ -223,19 +223,19 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ExecuteNonQuery@3")]
         public virtual int ExecuteNonQuery(string commandText, bool isProcedure, IList<IDataParameter> parameters)
         {
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(string),
 				typeof(bool),
 				typeof(System.Collections.Generic.IList<System.Data.IDataParameter>)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				commandText,
 				isProcedure,
 				parameters
 			};
-            return (int)m_privateObject.Invoke("ExecuteNonQuery", args, value);
+            return (int)m_privateObject.Invoke("ExecuteNonQuery", types, args);
         }
 
         #endregion
@@ -251,9 +251,9 @@ namespace Ixsalio.DBFramework
             [ShadowingAttribute("get_Database@0")]
             get
             {
-                Type[] args = new Type[] { };
-                object[] value = new object[] { };
-                return (IDatabase)m_privateObject.Invoke("get_Database", args, value);
+                Type[] types = new Type[] { };
+                object[] args = new object[] { };
+                return (IDatabase)m_privateObject.Invoke("get_Database", types, args);
             }
         }
 
@@ -268,17 +268,17 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ExecuteDataSet@2")]
         public virtual DataSet ExecuteDataSet(string commandText, bool isProcedure)
         {
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(string),
 				typeof(bool)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				commandText,
 				isProcedure
 			};
-            return (DataSet)m_privateObject.Invoke("ExecuteDataSet", args, value);
+            return (DataSet)m_privateObject.Invoke("ExecuteDataSet", types, args);
         }
 
         #endregion
@@ -288,19 +288,19 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ExecuteDataSet@3")]
         public virtual DataSet ExecuteDataSet(string commandText, bool isProcedure, IList<IDataParameter> parameters)
         {
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(string),
 				typeof(bool),
 				typeof(System.Collections.Generic.IList<System.Data.IDataParameter>)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				commandText,
 				isProcedure,
 				parameters
 			};
-            return (DataSet)m_privateObject.Invoke("ExecuteDataSet", args, value);
+            return (DataSet)m_privateObject.Invoke("ExecuteDataSet", types, args);
         }
 
         #endregion
@@ -310,19 +310,19 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ExecuteDataSet@3")]
         public virtual DataSet ExecuteDataSet(string commandText, bool isProcedure, IDataParameter parameter)
         {
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(string),
 				typeof(bool),
 				typeof(System.Data.IDataParameter)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				commandText,
 				isProcedure,
 				parameter
 			};
-            return (DataSet)m_privateObject.Invoke("ExecuteDataSet", args, value);
+            return (DataSet)m_privateObject.Invoke("ExecuteDataSet", types, args);
         }
 
         #endregion
@@ -332,19 +332,19 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ExecuteDataTable@3")]
         public virtual DataTable ExecuteDataTable(string commandText, bool isProcedure, IDataParameter parameter)
         {
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(string),
 				typeof(bool),
 				typeof(System.Data.IDataParameter)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				commandText,
 				isProcedure,
 				parameter
 			};
-            return (DataTable)m_privateObject.Invoke("ExecuteDataTable", args, value);
+            return (DataTable)m_privateObject.Invoke("ExecuteDataTable", types, args);
         }
 
         #endregion
@@ -354,19 +354,19 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ExecuteDataTable@3")]
         public virtual DataTable ExecuteDataTable(string commandText, bool isProcedure, IList<IDataParameter> parameters)
         {
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(string),
 				typeof(bool),
 				typeof(System.Collections.Generic.IList<System.Data.IDataParameter>)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				commandText,
 				isProcedure,
 				parameters
 			};
-            return (DataTable)m_privateObject.Invoke("ExecuteDataTable", args, value);
+            return (DataTable)m_privateObject.Invoke("ExecuteDataTable", types, args);
         }
 
         #endregion
@@ -376,17 +376,17 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ExecuteDataTable@2")]
         public virtual DataTable ExecuteDataTable(string commandText, bool isProcedure)
         {
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(string),
 				typeof(bool)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				commandText,
 				isProcedure
 			};
-            return (DataTable)m_privateObject.Invoke("ExecuteDataTable", args, value);
+            return (DataTable)m_privateObject.Invoke("ExecuteDataTable", types, args);
         }
 
         #endregion
@@ -399,17 +399,17 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ExecuteReader@2")]
         public virtual IDataReader ExecuteReader(string commandText, bool isProcedure)
         {
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(string),
 				typeof(bool)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				commandText,
 				isProcedure
 			};
-            return (IDataReader)m_privateObject.Invoke("ExecuteReader", args, value);
+            return (IDataReader)m_privateObject.Invoke("ExecuteReader", types, args);
         }
 
         #endregion
@@ -419,19 +419,19 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ExecuteReader@3")]
         public virtual IDataReader ExecuteReader(string commandText, bool isProcedure, IList<IDataParameter> parameters)
         {
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(string),
 				typeof(bool),
 				typeof(System.Collections.Generic.IList<System.Data.IDataParameter>)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				commandText,
 				isProcedure,
 				parameters
 			};
-            return (IDataReader)m_privateObject.Invoke("ExecuteReader", args, value);
+            return (IDataReader)m_privateObject.Invoke("ExecuteReader", types, args);
         }
 
         #endregion
@@ -441,19 +441,19 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ExecuteReader@3")]
         public virtual IDataReader ExecuteReader(string commandText, bool isProcedure, IDataParameter parameter)
         {
-            Type[] args = new Type[]
+            Type[] types = new Type[]
 			{ 
 				typeof(string),
 				typeof(bool),
 				typeof(System.Data.IDataParameter)
 			};
-            object[] value = new object[]
+            object[] args = new object[]
 			{ 
 				commandText,
 				isProcedure,
 				parameter
 			};
-            return (IDataReader)m_privateObject.Invoke("ExecuteReader", args, value);
+            return (IDataReader)m_privateObject.Invoke("ExecuteReader", types, args);
         }
 
         #endregion
@@ -468,9 +468,9 @@ namespace Ixsalio.DBFramework
         public virtual string ToString()
         {
             // The call goes to the wrapped instance's ToString, not to this shadow's.
-            Type[] args = new Type[] { };
-            object[] value = new object[] { };
-            return (string)m_privateObject.Invoke("ToString", args, value);
+            Type[] types = new Type[] { };
+            object[] args = new object[] { };
+            return (string)m_privateObject.Invoke("ToString", types, args);
         }
 
         #endregion

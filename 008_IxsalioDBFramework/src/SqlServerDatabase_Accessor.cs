@@ -36,17 +36,17 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("CreateDatabaseObjects@0")]
         public void CreateDatabaseObjects()
         {
-            Type[] types1 = new Type[0];
-            object[] args1 = new object[0];
-            this.m_privateObject.Invoke("CreateDatabaseObjects", types1, args1);
+            Type[] types = new Type[0];
+            object[] args = new object[0];
+            this.m_privateObject.Invoke("CreateDatabaseObjects", types, args);
         }
 
         [ShadowingAttribute("StartupDatabaseObjects@0")]
         public void StartupDatabaseObjects()
         {
-            Type[] types1 = new Type[0];
-            object[] args1 = new object[0];
-            this.m_privateObject.Invoke("StartupDatabaseObjects", types1, args1);
+            Type[] types = new Type[0];
+            object[] args = new object[0];
+            this.m_privateObject.Invoke("StartupDatabaseObjects", types, args);
         }
 
         /// <summary>
@@ -56,17 +56,17 @@ namespace Ixsalio.DBFramework
         [ShadowingAttribute("ClearAllPools@0")]
         public override void ClearAllPools()
         {
-            Type[] types1 = new Type[0];
-            object[] args1 = new object[0];
-            this.m_privateObject.Invoke("ClearAllPools", types1, args1);
+            Type[] types = new Type[0];
+            object[] args = new object[0];
+            this.m_privateObject.Invoke("ClearAllPools", types, args);
         }
 
         [ShadowingAttribute("ClearPool@0")]
         public override void ClearPool()
         {
-            Type[] types1 = new Type[0];
-            object[] args1 = new object[0];
-            this.m_privateObject.Invoke("ClearPool", types1, args1);
+            Type[] types = new Type[0];
+            object[] args = new object[0];
+            this.m_privateObject.Invoke("ClearPool", types, args);
         }
     }
 }

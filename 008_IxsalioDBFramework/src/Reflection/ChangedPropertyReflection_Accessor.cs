@@ -47,15 +47,15 @@ namespace Ixsalio.DBFramework.Reflection
         [ShadowingAttribute("ClearChangedPropertyNames@1")]
         public static void ClearChangedPropertyNames(object entity)
         {
-            Type[] args = new Type[] { typeof(object) };
+            Type[] types = new Type[] { typeof(object) };
             // If a shadow is passed in, it is unwrapped to its Target so the real entity reaches
             // the target. Passing the shadow itself would make the target inspect the wrong
             // object.
-            object[] value = new object[] 
+            object[] args = new object[] 
 			{ 
 				(entity is Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow) ? ((Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow)entity).Target : entity 
 			};
-            m_privateType.InvokeStatic("ClearChangedPropertyNames", args, value);
+            m_privateType.InvokeStatic("ClearChangedPropertyNames", types, args);
         }
 
         #endregion
@@ -65,16 +65,16 @@ namespace Ixsalio.DBFramework.Reflection
         [ShadowingAttribute("GetChangedPropertyNames@1")]
         public static List<string> GetChangedPropertyNames(object entity)
         {
-            Type[] args = new Type[] { typeof(object) };
+            Type[] types = new Type[] { typeof(object) };
             // This unwraps the entity the same way as in ClearChangedPropertyNames. A null entity
             // is passed on as null.
-            object[] value = new object[] 
+            object[] args = new object[] 
 			{ 
 				(entity is Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow) ? ((Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow)entity).Target : entity 
 			};
             // The list is returned as the target built it. Any changes made to it in the test may
             // or may not affect stored state, depending on the target.
-            return (List<string>)m_privateType.InvokeStatic("GetChangedPropertyNames", args, value);
+            return (List<string>)m_privateType.InvokeStatic("GetChangedPropertyNames", types, args);
         }
 
         #endregion
@@ -84,14 +84,14 @@ namespace Ixsalio.DBFramework.Reflection
         [ShadowingAttribute("ReflectChangedPropertyNames@1")]
         public static List<string> ReflectChangedPropertyNames(object entity)
         {
-            Type[] args = new Type[] { typeof(object) };
+            Type[] types = new Type[] { typeof(object) };
             // This unwraps the entity the same way as the other two methods, so shadowed and plain
             // entities give the same result.
-            object[] value = new object[] 
+            object[] args = new object[] 
 			{ 
 				(entity is Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow) ? ((Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow)entity).Target : entity 
 			};
-            return (List<string>)m_privateType.InvokeStatic("ReflectChangedPropertyNames", args, value);
+            return (List<string>)m_privateType.InvokeStatic("ReflectChangedPropertyNames", types, args);
         }
 
         #endregion

@@ -38,37 +38,37 @@ namespace Ixsalio.DBFramework.Reflection
         {
             // These are instance calls through m_privateObject, so the accessor must have been
             // built over a real OleCommandReflector instance.
-            object[] objArray1 = new object[2];
-            Type[] types1 = new Type[2];
-            types1[0] = typeof(Type);
-            types1[1] = typeof(string);
-            objArray1[0] = entityType;
-            objArray1[1] = condition;
-            return (string) this.m_privateObject.Invoke("Exists", types1, objArray1);
+            object[] args = new object[2];
+            Type[] types = new Type[2];
+            types[0] = typeof(Type);
+            types[1] = typeof(string);
+            args[0] = entityType;
+            args[1] = condition;
+            return (string) this.m_privateObject.Invoke("Exists", types, args);
         }
 
         [ShadowingAttribute("SelectNextIdentity@1")]
         public override string SelectNextIdentity(Type entityType)
         {
-            object[] objArray1 = new object[1];
-            Type[] types1 = new Type[1];
-            types1[0] = typeof(Type);
-            objArray1[0] = entityType;
-            return (string) this.m_privateObject.Invoke("SelectNextIdentity", types1, objArray1);
+            object[] args = new object[1];
+            Type[] types = new Type[1];
+            types[0] = typeof(Type);
+            args[0] = entityType;
+            return (string) this.m_privateObject.Invoke("SelectNextIdentity", types, args);
         }
 
         [ShadowingAttribute("Insert@3")]
         public override string Insert(Type entityType, bool returnIdentity, List<string> propertyNames)
         {
-            object[] objArray1 = new object[3];
-            Type[] types1 = new Type[3];
-            types1[0] = typeof(Type);
-            types1[1] = typeof(bool);
-            types1[2] = typeof(List<string>);
-            objArray1[0] = entityType;
-            objArray1[1] = returnIdentity;
-            objArray1[2] = propertyNames;
-            return (string) this.m_privateObject.Invoke("Insert", types1, objArray1);
+            object[] args = new object[3];
+            Type[] types = new Type[3];
+            types[0] = typeof(Type);
+            types[1] = typeof(bool);
+            types[2] = typeof(List<string>);
+            args[0] = entityType;
+            args[1] = returnIdentity;
+            args[2] = propertyNames;
+            return (string) this.m_privateObject.Invoke("Insert", types, args);
         }
 
         /// <summary>
@@ -80,53 +80,53 @@ namespace Ixsalio.DBFramework.Reflection
         {
             // Argument order here, entityType, condition, order, pageSize, pageIndex,
             // propertyNames, differs from SelectTop, where the count comes before the order.
-            object[] objArray1 = new object[6];
-            Type[] types1 = new Type[6];
-            types1[0] = typeof(Type);
-            types1[1] = typeof(string);
-            types1[2] = typeof(Order);
-            types1[3] = typeof(int);
-            types1[4] = typeof(int);
-            types1[5] = typeof(List<string>);
-            objArray1[0] = entityType;
-            objArray1[1] = condition;
-            objArray1[2] = order;
-            objArray1[3] = pageSize;
-            objArray1[4] = pageIndex;
-            objArray1[5] = propertyNames;
-            return (string) this.m_privateObject.Invoke("SelectPaging", types1, objArray1);
+            object[] args = new object[6];
+            Type[] types = new Type[6];
+            types[0] = typeof(Type);
+            types[1] = typeof(string);
+            types[2] = typeof(Order);
+            types[3] = typeof(int);
+            types[4] = typeof(int);
+            types[5] = typeof(List<string>);
+            args[0] = entityType;
+            args[1] = condition;
+            args[2] = order;
+            args[3] = pageSize;
+            args[4] = pageIndex;
+            args[5] = propertyNames;
+            return (string) this.m_privateObject.Invoke("SelectPaging", types, args);
         }
 
         [ShadowingAttribute("SelectTop@5")]
         public override string SelectTop(Type entityType, string condition, int topCount, Order order, List<string> propertyNames)
         {
-            object[] objArray1 = new object[5];
-            Type[] types1 = new Type[5];
-            types1[0] = typeof(Type);
-            types1[1] = typeof(string);
-            types1[2] = typeof(int);
-            types1[3] = typeof(Order);
-            types1[4] = typeof(List<string>);
-            objArray1[0] = entityType;
-            objArray1[1] = condition;
-            objArray1[2] = topCount;
-            objArray1[3] = order;
-            objArray1[4] = propertyNames;
-            return (string) this.m_privateObject.Invoke("SelectTop", types1, objArray1);
+            object[] args = new object[5];
+            Type[] types = new Type[5];
+            types[0] = typeof(Type);
+            types[1] = typeof(string);
+            types[2] = typeof(int);
+            types[3] = typeof(Order);
+            types[4] = typeof(List<string>);
+            args[0] = entityType;
+            args[1] = condition;
+            args[2] = topCount;
+            args[3] = order;
+            args[4] = propertyNames;
+            return (string) this.m_privateObject.Invoke("SelectTop", types, args);
         }
 
         [ShadowingAttribute("GetUpdateColumnParameterPairs@3")]
         public override string GetUpdateColumnParameterPairs(Type entityType, bool updatedByPK, List<string> propertyNames)
         {
-            object[] objArray1 = new object[3];
-            Type[] types1 = new Type[3];
-            types1[0] = typeof(Type);
-            types1[1] = typeof(bool);
-            types1[2] = typeof(List<string>);
-            objArray1[0] = entityType;
-            objArray1[1] = updatedByPK;
-            objArray1[2] = propertyNames;
-            return (string) this.m_privateObject.Invoke("GetUpdateColumnParameterPairs", types1, objArray1);
+            object[] args = new object[3];
+            Type[] types = new Type[3];
+            types[0] = typeof(Type);
+            types[1] = typeof(bool);
+            types[2] = typeof(List<string>);
+            args[0] = entityType;
+            args[1] = updatedByPK;
+            args[2] = propertyNames;
+            return (string) this.m_privateObject.Invoke("GetUpdateColumnParameterPairs", types, args);
         }
     }
 }

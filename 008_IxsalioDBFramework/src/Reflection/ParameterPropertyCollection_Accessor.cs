@@ -47,30 +47,30 @@ public class ParameterPropertyCollection_Accessor : Microsoft.VisualStudio.TestT
         {
             // The parameter type array picks the string overload of get_Item; both arrays must
             // keep the same length and order.
-            System.Type[] a = new System.Type[1];
-            object[] b = new object[1];
-            a[0] = typeof(string);
-            b[0] = propertyName;
-            return ((System.Reflection.PropertyInfo)(m_privateObject.Invoke("get_Item", a, b)));
+            System.Type[] paramTypes = new System.Type[1];
+            object[] paramValues = new object[1];
+            paramTypes[0] = typeof(string);
+            paramValues[0] = propertyName;
+            return ((System.Reflection.PropertyInfo)(m_privateObject.Invoke("get_Item", paramTypes, paramValues)));
         }
     }
     
     [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetEnumerator@0")]
     public System.Collections.Generic.IEnumerator<System.Reflection.PropertyInfo> GetEnumerator()
     {
-        System.Type[] a = new System.Type[0];
-        object[] b = new object[0];
-        return ((System.Collections.Generic.IEnumerator<System.Reflection.PropertyInfo>)(m_privateObject.Invoke("GetEnumerator", a, b)));
+        System.Type[] paramTypes = new System.Type[0];
+        object[] paramValues = new object[0];
+        return ((System.Collections.Generic.IEnumerator<System.Reflection.PropertyInfo>)(m_privateObject.Invoke("GetEnumerator", paramTypes, paramValues)));
     }
     
     [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("ContainsKey@1")]
     public bool ContainsKey(string propertyName)
     {
-        System.Type[] a = new System.Type[1];
-        object[] b = new object[1];
-        a[0] = typeof(string);
-        b[0] = propertyName;
-        return ((bool)(m_privateObject.Invoke("ContainsKey", a, b)));
+        System.Type[] paramTypes = new System.Type[1];
+        object[] paramValues = new object[1];
+        paramTypes[0] = typeof(string);
+        paramValues[0] = propertyName;
+        return ((bool)(m_privateObject.Invoke("ContainsKey", paramTypes, paramValues)));
     }
     
     /// <summary>
@@ -79,11 +79,11 @@ public class ParameterPropertyCollection_Accessor : Microsoft.VisualStudio.TestT
     [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetConfiguration@1")]
     public void GetConfiguration(System.Type type)
     {
-        System.Type[] a = new System.Type[1];
-        object[] b = new object[1];
-        a[0] = typeof(System.Type);
-        b[0] = type;
-        m_privateObject.Invoke("GetConfiguration", a, b);
+        System.Type[] paramTypes = new System.Type[1];
+        object[] paramValues = new object[1];
+        paramTypes[0] = typeof(System.Type);
+        paramValues[0] = type;
+        m_privateObject.Invoke("GetConfiguration", paramTypes, paramValues);
     }
     
     /// <summary>

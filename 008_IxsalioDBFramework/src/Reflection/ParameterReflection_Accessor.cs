@@ -43,25 +43,25 @@ namespace Ixsalio.DBFramework.Reflection
         [ShadowingAttribute("UpdateByIdPK@4")]
         public static List<IDataParameter> UpdateByIdPK(DatabaseType dbType, object entity, bool updatedById, List<string> propertyNames)
         {
-            object[] objArray1 = new object[4];
+            object[] args = new object[4];
             // These types pick the overload, so each entry must keep the declared parameter type,
             // object for the entity, even when a more specific object is passed.
-            Type[] types1 = new Type[4];
-            types1[0] = typeof(DatabaseType);
-            types1[1] = typeof(object);
-            types1[2] = typeof(bool);
-            types1[3] = typeof(List<string>);
-            objArray1[0] = dbType;
+            Type[] types = new Type[4];
+            types[0] = typeof(DatabaseType);
+            types[1] = typeof(object);
+            types[2] = typeof(bool);
+            types[3] = typeof(List<string>);
+            args[0] = dbType;
             // A null entity is passed through unchanged; only a non-null value is checked for
             // being a shadow.
             // When a test hands in another accessor, the underlying real object is passed
             // instead, because the shadowed method cannot accept the wrapper type.
-            objArray1[1] = entity == null ? null : entity is BaseShadow ? ((BaseShadow)entity).Target : entity;
-            objArray1[2] = updatedById;
-            objArray1[3] = propertyNames;
+            args[1] = entity == null ? null : entity is BaseShadow ? ((BaseShadow)entity).Target : entity;
+            args[2] = updatedById;
+            args[3] = propertyNames;
             // InvokeStatic calls the real static method; any exception it throws reaches the test
             // through the reflection layer rather than directly.
-            return (List<IDataParameter>) m_privateType.InvokeStatic("UpdateByIdPK", types1, objArray1);
+            return (List<IDataParameter>) m_privateType.InvokeStatic("UpdateByIdPK", types, args);
         }
 
         /// <summary>
@@ -70,15 +70,15 @@ namespace Ixsalio.DBFramework.Reflection
         [ShadowingAttribute("Insert@3")]
         public static List<IDataParameter> Insert(DatabaseType dbType, object entity, List<string> propertyNames)
         {
-            object[] objArray1 = new object[3];
-            Type[] types1 = new Type[3];
-            types1[0] = typeof(DatabaseType);
-            types1[1] = typeof(object);
-            types1[2] = typeof(List<string>);
-            objArray1[0] = dbType;
-            objArray1[1] = entity == null ? null : entity is BaseShadow ? ((BaseShadow)entity).Target : entity;
-            objArray1[2] = propertyNames;
-            return (List<IDataParameter>) m_privateType.InvokeStatic("Insert", types1, objArray1);
+            object[] args = new object[3];
+            Type[] types = new Type[3];
+            types[0] = typeof(DatabaseType);
+            types[1] = typeof(object);
+            types[2] = typeof(List<string>);
+            args[0] = dbType;
+            args[1] = entity == null ? null : entity is BaseShadow ? ((BaseShadow)entity).Target : entity;
+            args[2] = propertyNames;
+            return (List<IDataParameter>) m_privateType.InvokeStatic("Insert", types, args);
         }
 
         /// <summary>
@@ -88,15 +88,15 @@ namespace Ixsalio.DBFramework.Reflection
         [ShadowingAttribute("GetIdentityParameter@3")]
         public static IDataParameter GetIdentityParameter(DatabaseType dbType, object entity, bool ouputIdentity)
         {
-            object[] objArray1 = new object[3];
-            Type[] types1 = new Type[3];
-            types1[0] = typeof(DatabaseType);
-            types1[1] = typeof(object);
-            types1[2] = typeof(bool);
-            objArray1[0] = dbType;
-            objArray1[1] = entity == null ? null : entity is BaseShadow ? ((BaseShadow)entity).Target : entity;
-            objArray1[2] = ouputIdentity;
-            return (IDataParameter) m_privateType.InvokeStatic("GetIdentityParameter", types1, objArray1);
+            object[] args = new object[3];
+            Type[] types = new Type[3];
+            types[0] = typeof(DatabaseType);
+            types[1] = typeof(object);
+            types[2] = typeof(bool);
+            args[0] = dbType;
+            args[1] = entity == null ? null : entity is BaseShadow ? ((BaseShadow)entity).Target : entity;
+            args[2] = ouputIdentity;
+            return (IDataParameter) m_privateType.InvokeStatic("GetIdentityParameter", types, args);
         }
 
         /// <summary>
@@ -106,17 +106,17 @@ namespace Ixsalio.DBFramework.Reflection
         [ShadowingAttribute("PropertiesToParametersForUpdate@4")]
         public static List<IDataParameter> PropertiesToParametersForUpdate(DatabaseType dbType, object entity, bool updatedById, List<string> propertyNames)
         {
-            object[] objArray1 = new object[4];
-            Type[] types1 = new Type[4];
-            types1[0] = typeof(DatabaseType);
-            types1[1] = typeof(object);
-            types1[2] = typeof(bool);
-            types1[3] = typeof(List<string>);
-            objArray1[0] = dbType;
-            objArray1[1] = entity == null ? null : entity is BaseShadow ? ((BaseShadow)entity).Target : entity;
-            objArray1[2] = updatedById;
-            objArray1[3] = propertyNames;
-            return (List<IDataParameter>) m_privateType.InvokeStatic("PropertiesToParametersForUpdate", types1, objArray1);
+            object[] args = new object[4];
+            Type[] types = new Type[4];
+            types[0] = typeof(DatabaseType);
+            types[1] = typeof(object);
+            types[2] = typeof(bool);
+            types[3] = typeof(List<string>);
+            args[0] = dbType;
+            args[1] = entity == null ? null : entity is BaseShadow ? ((BaseShadow)entity).Target : entity;
+            args[2] = updatedById;
+            args[3] = propertyNames;
+            return (List<IDataParameter>) m_privateType.InvokeStatic("PropertiesToParametersForUpdate", types, args);
         }
 
         /// <summary>
@@ -125,15 +125,15 @@ namespace Ixsalio.DBFramework.Reflection
         [ShadowingAttribute("PropertiesToParametersForInsert@3")]
         public static List<IDataParameter> PropertiesToParametersForInsert(DatabaseType dbType, object entity, List<string> propertyNames)
         {
-            object[] objArray1 = new object[3];
-            Type[] types1 = new Type[3];
-            types1[0] = typeof(DatabaseType);
-            types1[1] = typeof(object);
-            types1[2] = typeof(List<string>);
-            objArray1[0] = dbType;
-            objArray1[1] = entity == null ? null : entity is BaseShadow ? ((BaseShadow)entity).Target : entity;
-            objArray1[2] = propertyNames;
-            return (List<IDataParameter>) m_privateType.InvokeStatic("PropertiesToParametersForInsert", types1, objArray1);
+            object[] args = new object[3];
+            Type[] types = new Type[3];
+            types[0] = typeof(DatabaseType);
+            types[1] = typeof(object);
+            types[2] = typeof(List<string>);
+            args[0] = dbType;
+            args[1] = entity == null ? null : entity is BaseShadow ? ((BaseShadow)entity).Target : entity;
+            args[2] = propertyNames;
+            return (List<IDataParameter>) m_privateType.InvokeStatic("PropertiesToParametersForInsert", types, args);
         }
     }
 }
