@@ -23,8 +23,8 @@ namespace Ixsalio.DBFramework
         /// The PrivateObject must wrap a CommandExecutor, or every member call fails to bind at
         /// runtime.
         /// </summary>
-        public CommandExecutor_Accessor(PrivateObject a)
-            : base(a)
+        public CommandExecutor_Accessor(PrivateObject target)
+            : base(target)
         {
         }
 
@@ -40,9 +40,9 @@ namespace Ixsalio.DBFramework
         /// This returns the concrete accessor so tests can reach the private fields that the
         /// interface shadow does not expose.
         /// </summary>
-        public static new CommandExecutor_Accessor AttachShadow(object a)
+        public static new CommandExecutor_Accessor AttachShadow(object target)
         {
-            return new CommandExecutor_Accessor(new PrivateObject(a, m_privateType));
+            return new CommandExecutor_Accessor(new PrivateObject(target, m_privateType));
         }
 
         #region 为用于属性” Ixsalio.DBFramework.CommandExecutor.Database 生成的代理方法

@@ -21,8 +21,8 @@ namespace Ixsalio.DBFramework
         /// Wraps a PrivateObject that must already hold an ITableCommandExecutor instance. Every
         /// call below is forwarded to it by reflection.
         /// </summary>
-        public ITableCommandExecutor_Impl(PrivateObject a)
-            : base(a)
+        public ITableCommandExecutor_Impl(PrivateObject target)
+            : base(target)
         {
         }
 
@@ -42,9 +42,9 @@ namespace Ixsalio.DBFramework
         /// Binds the shadow to an existing object. It shadows the base AttachShadow so the caller
         /// gets this accessor type back without a cast.
         /// </summary>
-        public static new ITableCommandExecutor_Impl AttachShadow(object a)
+        public static new ITableCommandExecutor_Impl AttachShadow(object target)
         {
-            return new ITableCommandExecutor_Impl(new PrivateObject(a, m_privateType));
+            return new ITableCommandExecutor_Impl(new PrivateObject(target, m_privateType));
         }
 
         #region 为用于属性” Ixsalio.DBFramework.ITableCommandExecutor.IsInTransaction 生成的代理方法

@@ -24,9 +24,9 @@ namespace Ixsalio.DBFramework
             m_privateType = new PrivateType("Ixsalio.DBFramework, Version=4.5.8.22, Culture=neutral, PublicKeyToken=null", "Ixsalio.DBFramework.IViewCommandExecutor");
         }
 
-        public IViewCommandExecutor_Impl(PrivateObject a)
+        public IViewCommandExecutor_Impl(PrivateObject target)
             : 
-                base(a)
+                base(target)
         {
         }
 
@@ -42,9 +42,9 @@ namespace Ixsalio.DBFramework
         /// Reflection calls go through the interface type, so the wrapped object has to implement
         /// it.
         /// </summary>
-        public static IViewCommandExecutor_Impl AttachShadow(object a)
+        public static IViewCommandExecutor_Impl AttachShadow(object target)
         {
-            return new IViewCommandExecutor_Impl(new PrivateObject(a, m_privateType));
+            return new IViewCommandExecutor_Impl(new PrivateObject(target, m_privateType));
         }
 
         [ShadowingAttribute("Database")]

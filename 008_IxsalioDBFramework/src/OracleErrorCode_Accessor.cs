@@ -11,8 +11,8 @@ public class OracleErrorCode_Accessor : Microsoft.VisualStudio.TestTools.UnitTes
 {
   
   
-  public OracleErrorCode_Accessor(Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject a):
-  base(a)
+  public OracleErrorCode_Accessor(Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject target):
+  base(target)
   {
   }
 
@@ -22,8 +22,8 @@ public class OracleErrorCode_Accessor : Microsoft.VisualStudio.TestTools.UnitTes
         get { return m_privateType; }
     }
 
-    public static new OracleErrorCode_Accessor AttachShadow(object a) {
-        return new OracleErrorCode_Accessor(new Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject(a, m_privateType));
+    public static new OracleErrorCode_Accessor AttachShadow(object target) {
+        return new OracleErrorCode_Accessor(new Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject(target, m_privateType));
     }
     
     /// <summary>

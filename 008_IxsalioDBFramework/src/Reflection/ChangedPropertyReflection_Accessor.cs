@@ -17,8 +17,8 @@ namespace Ixsalio.DBFramework.Reflection
         [NonSerialized()]
         protected static PrivateType m_privateType = new PrivateType("Ixsalio.DBFramework, Version=4.5.8.22, Culture=neutral, PublicKeyToken=null", "Ixsalio.DBFramework.Reflection.ChangedPropertyReflection");
 
-        public ChangedPropertyReflection_Accessor(PrivateObject a)
-            : base(a)
+        public ChangedPropertyReflection_Accessor(PrivateObject target)
+            : base(target)
         {
         }
 
@@ -34,9 +34,9 @@ namespace Ixsalio.DBFramework.Reflection
         /// The class has only static members, so an attached instance shadow gives no extra access
         /// here.
         /// </summary>
-        public static new ChangedPropertyReflection_Accessor AttachShadow(object a)
+        public static new ChangedPropertyReflection_Accessor AttachShadow(object target)
         {
-            return new ChangedPropertyReflection_Accessor(new PrivateObject(a, m_privateType));
+            return new ChangedPropertyReflection_Accessor(new PrivateObject(target, m_privateType));
         }
 
         #region 为用于方法” Ixsalio.DBFramework.Reflection.ChangedPropertyReflection.ClearChangedPropertyNames(System.Object) 生成的代理方法

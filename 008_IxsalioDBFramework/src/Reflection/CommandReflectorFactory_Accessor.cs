@@ -32,13 +32,13 @@ namespace Ixsalio.DBFramework.Reflection
         /// <summary>
         /// Attach an existing instance of this shadow class to a new <see cref="System.Object"/>
         /// </summary>
-        /// <param name="a">object to attach shadow to</param>
+        /// <param name="target">object to attach shadow to</param>
         /// <returns>A new instance of the CommandReflectorFactory_Accessor shadow.</returns>
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-        public static CommandReflectorFactory_Accessor AttachShadow(object a)
+        public static CommandReflectorFactory_Accessor AttachShadow(object target)
         {
-            return new CommandReflectorFactory_Accessor(new PrivateObject(a, m_privateType));
+            return new CommandReflectorFactory_Accessor(new PrivateObject(target, m_privateType));
         }
         #endregion
 

@@ -34,7 +34,7 @@ namespace Ixsalio.DBFramework.Reflection
         /// The PrivateObject must wrap an instance of the shadowed type. The base class keeps it,
         /// and every forwarded call is made on it.
         /// </summary>
-        public ICommandReflector_Impl(PrivateObject a) : base(a)
+        public ICommandReflector_Impl(PrivateObject target) : base(target)
         {
         }
         #endregion
@@ -59,12 +59,12 @@ namespace Ixsalio.DBFramework.Reflection
         /// <summary>
         /// Attaches Shadow to the private object.
         /// </summary>
-        /// <param name="a">Private object on which the call will be made.</param>
-        public static ICommandReflector_Impl AttachShadow(object a)
+        /// <param name="target">Private object on which the call will be made.</param>
+        public static ICommandReflector_Impl AttachShadow(object target)
         {
-            // Binding the PrivateObject to m_privateType, rather than the runtime type of a, makes
+            // Binding the PrivateObject to m_privateType, rather than the runtime type of target, makes
             // member lookup use the internal type's declared members.
-            return new ICommandReflector_Impl(new PrivateObject(a, m_privateType));
+            return new ICommandReflector_Impl(new PrivateObject(target, m_privateType));
         }
         #endregion
 

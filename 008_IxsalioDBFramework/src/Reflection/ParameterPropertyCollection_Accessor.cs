@@ -16,8 +16,8 @@ public class ParameterPropertyCollection_Accessor : Microsoft.VisualStudio.TestT
 {
   
   
-  public ParameterPropertyCollection_Accessor(Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject a):
-  base(a)
+  public ParameterPropertyCollection_Accessor(Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject target):
+  base(target)
   {
   }
 
@@ -35,8 +35,8 @@ public class ParameterPropertyCollection_Accessor : Microsoft.VisualStudio.TestT
     /// Wraps an existing ParameterPropertyCollection instance; a different object type fails when
     /// the PrivateObject is built.
     /// </summary>
-    public static new ParameterPropertyCollection_Accessor AttachShadow(object a) {
-        return new ParameterPropertyCollection_Accessor(new Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject(a, m_privateType));
+    public static new ParameterPropertyCollection_Accessor AttachShadow(object target) {
+        return new ParameterPropertyCollection_Accessor(new Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject(target, m_privateType));
     }
     
     [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("Item")]
