@@ -105,7 +105,7 @@ namespace Ixsalio.DBFramework
             }
             set
             {
-                m_privateObject.SetField("_message", ((object)(value)));
+                m_privateObject.SetField("_message", value);
             }
         }
 
@@ -118,7 +118,7 @@ namespace Ixsalio.DBFramework
             }
             set
             {
-                m_privateObject.SetField("_commandText", ((object)(value)));
+                m_privateObject.SetField("_commandText", value);
             }
         }
     }

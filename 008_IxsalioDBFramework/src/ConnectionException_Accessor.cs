@@ -117,7 +117,7 @@ namespace Ixsalio.DBFramework
             {
                 // Writes the field directly, bypassing any logic in the hidden class's
                 // constructors or properties.
-                this.m_privateObject.SetField("_message", ((string)(value)));
+                this.m_privateObject.SetField("_message", value);
             }
         }
         #endregion

@@ -87,7 +87,7 @@ namespace Ixsalio.DBFramework.Reflection
             Type[] inputArguments = new Type[]{
 				typeof(PropertyInfo)};
             object[] inputArgumentsValue = new object[]{
-				(PropertyInfo) propertyInfo};
+				propertyInfo};
             object result = m_privateType.InvokeStatic(@"GetAssociationAttribute", inputArguments, inputArgumentsValue);
             return (Ixsalio.DBFramework.Gateway.AssociationAttribute) result;
         }
@@ -105,7 +105,7 @@ namespace Ixsalio.DBFramework.Reflection
             // the real entity. Null passes through unchanged. Every object-typed argument in this
             // class is unwrapped the same way.
             object[] inputArgumentsValue = new object[]{
-				(object) ((null == entity) ? null : ((entity is BaseShadow) ? ((BaseShadow) entity).Target : entity))};
+				((null == entity) ? null : ((entity is BaseShadow) ? ((BaseShadow) entity).Target : entity))};
             object result = m_privateType.InvokeStatic(@"GetAssociationProperties", inputArguments, inputArgumentsValue);
             // This is a direct cast: a result of another type throws InvalidCastException, and
             // null comes back as null.
@@ -120,7 +120,7 @@ namespace Ixsalio.DBFramework.Reflection
             Type[] inputArguments = new Type[]{
 				typeof(PropertyInfo)};
             object[] inputArgumentsValue = new object[]{
-				(PropertyInfo) propertyInfo};
+				propertyInfo};
             object result = m_privateType.InvokeStatic(@"GetElementType", inputArguments, inputArgumentsValue);
             return (System.Type) result;
         }
@@ -133,7 +133,7 @@ namespace Ixsalio.DBFramework.Reflection
             Type[] inputArguments = new Type[]{
 				typeof(object)};
             object[] inputArgumentsValue = new object[]{
-				(object) ((null == parentEntity) ? null : ((parentEntity is BaseShadow) ? ((BaseShadow) parentEntity).Target : parentEntity))};
+				((null == parentEntity) ? null : ((parentEntity is BaseShadow) ? ((BaseShadow) parentEntity).Target : parentEntity))};
             object result = m_privateType.InvokeStatic(@"InvokeFindMethods", inputArguments, inputArgumentsValue);
             return (System.Collections.ArrayList) result;
         }
@@ -153,8 +153,8 @@ namespace Ixsalio.DBFramework.Reflection
             // InvokeFindMethods(entity, typeof(X)) binds to the single-Type overload below, not to
             // this one.
             object[] inputArgumentsValue = new object[]{
-				(object) ((null == parentEntity) ? null : ((parentEntity is BaseShadow) ? ((BaseShadow) parentEntity).Target : parentEntity)), 
-				(System.Type[]) elementTypes};
+				((null == parentEntity) ? null : ((parentEntity is BaseShadow) ? ((BaseShadow) parentEntity).Target : parentEntity)), 
+				elementTypes};
             object result = m_privateType.InvokeStatic(@"InvokeFindMethods", inputArguments, inputArgumentsValue);
             return (System.Collections.ArrayList) result;
         }
@@ -170,8 +170,8 @@ namespace Ixsalio.DBFramework.Reflection
 				typeof(object), 
 				typeof(System.Type)};
             object[] inputArgumentsValue = new object[]{
-				(object) ((null == parentEntity) ? null : ((parentEntity is BaseShadow) ? ((BaseShadow) parentEntity).Target : parentEntity)), 
-				(System.Type) elementType};
+				((null == parentEntity) ? null : ((parentEntity is BaseShadow) ? ((BaseShadow) parentEntity).Target : parentEntity)), 
+				elementType};
             object result = m_privateType.InvokeStatic(@"InvokeFindMethods", inputArguments, inputArgumentsValue);
             return (System.Collections.ArrayList) result;
         }
@@ -185,8 +185,8 @@ namespace Ixsalio.DBFramework.Reflection
 				typeof(object), 
 				typeof(Ixsalio.DBFramework.Gateway.Order)};
             object[] inputArgumentsValue = new object[]{
-				(object) ((null == instance) ? null : ((instance is BaseShadow) ? ((BaseShadow) instance).Target : instance)), 
-				(Ixsalio.DBFramework.Gateway.Order) order};
+				((null == instance) ? null : ((instance is BaseShadow) ? ((BaseShadow) instance).Target : instance)), 
+				order};
             // The target's return is ignored. Any effect lands on the unwrapped instance, so a
             // caller holding an accessor sees it through that accessor's Target.
             m_privateType.InvokeStatic(@"SetOrder", inputArguments, inputArgumentsValue);
@@ -201,8 +201,8 @@ namespace Ixsalio.DBFramework.Reflection
 				typeof(PropertyInfo), 
 				typeof(object)};
             object[] inputArgumentsValue = new object[]{
-				(PropertyInfo) propertyInfo, 
-				(object) ((null == container) ? null : ((container is BaseShadow) ? ((BaseShadow) container).Target : container))};
+				propertyInfo, 
+				((null == container) ? null : ((container is BaseShadow) ? ((BaseShadow) container).Target : container))};
             object result = m_privateType.InvokeStatic(@"GetMethodParameters", inputArguments, inputArgumentsValue);
             return (object[]) result;
         }
@@ -216,8 +216,8 @@ namespace Ixsalio.DBFramework.Reflection
 				typeof(System.Type), 
 				typeof(object)};
             object[] inputArgumentsValue = new object[]{
-				(System.Type) elementType, 
-				(object) ((null == container) ? null : ((container is BaseShadow) ? ((BaseShadow) container).Target : container))};
+				elementType, 
+				((null == container) ? null : ((container is BaseShadow) ? ((BaseShadow) container).Target : container))};
             object result = m_privateType.InvokeStatic(@"GetOneToOneMethodParameters", inputArguments, inputArgumentsValue);
             return (object[]) result;
         }
@@ -232,9 +232,9 @@ namespace Ixsalio.DBFramework.Reflection
 				typeof(object), 
 				typeof(Ixsalio.DBFramework.Gateway.AssociationAttribute)};
             object[] inputArgumentsValue = new object[]{
-				(System.Type) elementType, 
-				(object) ((null == container) ? null : ((container is BaseShadow) ? ((BaseShadow) container).Target : container)), 
-				(Ixsalio.DBFramework.Gateway.AssociationAttribute) attribute};
+				elementType, 
+				((null == container) ? null : ((container is BaseShadow) ? ((BaseShadow) container).Target : container)), 
+				attribute};
             object result = m_privateType.InvokeStatic(@"GetOneToManyMethodParameters", inputArguments, inputArgumentsValue);
             return (object[]) result;
         }
@@ -248,8 +248,8 @@ namespace Ixsalio.DBFramework.Reflection
 				typeof(System.Type), 
 				typeof(object)};
             object[] inputArgumentsValue = new object[]{
-				(System.Type) elementType, 
-				(object) ((null == container) ? null : ((container is BaseShadow) ? ((BaseShadow) container).Target : container))};
+				elementType, 
+				((null == container) ? null : ((container is BaseShadow) ? ((BaseShadow) container).Target : container))};
             object result = m_privateType.InvokeStatic(@"GetManyToOneMethodParameters", inputArguments, inputArgumentsValue);
             return (object[]) result;
         }
@@ -263,8 +263,8 @@ namespace Ixsalio.DBFramework.Reflection
 				typeof(object), 
 				typeof(Ixsalio.DBFramework.Gateway.AssociationAttribute)};
             object[] inputArgumentsValue = new object[]{
-				(object) ((null == container) ? null : ((container is BaseShadow) ? ((BaseShadow) container).Target : container)), 
-				(Ixsalio.DBFramework.Gateway.AssociationAttribute) attribute};
+				((null == container) ? null : ((container is BaseShadow) ? ((BaseShadow) container).Target : container)), 
+				attribute};
             object result = m_privateType.InvokeStatic(@"GetManyToManyMethodParameters", inputArguments, inputArgumentsValue);
             return (object[]) result;
         }
@@ -277,7 +277,7 @@ namespace Ixsalio.DBFramework.Reflection
             Type[] inputArguments = new Type[]{
 				typeof(PropertyInfo)};
             object[] inputArgumentsValue = new object[]{
-				(PropertyInfo) propertyInfo};
+				propertyInfo};
             object result = m_privateType.InvokeStatic(@"GetFindMethod", inputArguments, inputArgumentsValue);
             return (System.Reflection.MethodInfo) result;
         }
@@ -290,7 +290,7 @@ namespace Ixsalio.DBFramework.Reflection
             Type[] inputArguments = new Type[]{
 				typeof(PropertyInfo)};
             object[] inputArgumentsValue = new object[]{
-				(PropertyInfo) propertyInfo};
+				propertyInfo};
             object result = m_privateType.InvokeStatic(@"GetOrder", inputArguments, inputArgumentsValue);
             return (Ixsalio.DBFramework.Gateway.Order) result;
         }
@@ -305,7 +305,7 @@ namespace Ixsalio.DBFramework.Reflection
             Type[] inputArguments = new Type[]{
 				typeof(PropertyInfo)};
             object[] inputArgumentsValue = new object[]{
-				(PropertyInfo) propertyInfo};
+				propertyInfo};
             object result = m_privateType.InvokeStatic(@"GetElementGatewayBaseType", inputArguments, inputArgumentsValue);
             return (System.Type) result;
         }
@@ -318,7 +318,7 @@ namespace Ixsalio.DBFramework.Reflection
             Type[] inputArguments = new Type[]{
 				typeof(System.Type)};
             object[] inputArgumentsValue = new object[]{
-				(System.Type) type};
+				type};
             object result = m_privateType.InvokeStatic(@"GetElementGatewayBaseType", inputArguments, inputArgumentsValue);
             return (System.Type) result;
         }
@@ -331,7 +331,7 @@ namespace Ixsalio.DBFramework.Reflection
             Type[] inputArguments = new Type[]{
 				typeof(System.Type)};
             object[] inputArgumentsValue = new object[]{
-				(System.Type) baseType};
+				baseType};
             object result = m_privateType.InvokeStatic(@"GetGatewayBaseType", inputArguments, inputArgumentsValue);
             return (System.Type) result;
         }

@@ -65,7 +65,7 @@ namespace Ixsalio.DBFramework.Reflection
             // Call to the method.
             object result = m_privateType.InvokeStatic("CreateInstance", paramTypes, paramValues);
             // Attach a shadow to the returned object.
-            return ((global::Ixsalio.DBFramework.Reflection.ICommandReflector_Accessor)(((object)(((result != null) ? (global::Ixsalio.DBFramework.Reflection.ICommandReflector_Impl.AttachShadow(result)) : (null))))));
+            return result != null ? global::Ixsalio.DBFramework.Reflection.ICommandReflector_Impl.AttachShadow(result) : null;
         }
     }
 }

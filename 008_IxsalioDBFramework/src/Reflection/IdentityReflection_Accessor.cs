@@ -112,7 +112,7 @@ namespace Ixsalio.DBFramework.Reflection
             // Results are copied out of the argument array after the call, because reflection
             // returns reference-parameter values only through that array.
             identityName = (string)args[1];
-            identityValue = (object)args[2];
+            identityValue = args[2];
         }
 
         #endregion   //   Method Shadows   

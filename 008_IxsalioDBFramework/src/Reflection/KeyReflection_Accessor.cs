@@ -106,7 +106,7 @@ namespace Ixsalio.DBFramework.Reflection
             // Results are copied back from the array after the call; without this the caller's ref
             // arguments would stay unchanged.
             key = ((string)(paramValues[1]));
-            value = ((object)(paramValues[2]));
+            value = paramValues[2];
         }
         
         /// <summary>
