@@ -52,8 +52,7 @@ namespace Ixsalio.DBFramework
         {
             // The object is typed as the hidden class rather than its runtime type, so members
             // declared on that class are found even when the target is a derived instance.
-            PrivateObject obj = new PrivateObject(target, ConnectionException_Accessor.m_privateType);
-            return new ConnectionException_Accessor(obj);
+            return new ConnectionException_Accessor(new PrivateObject(target, ConnectionException_Accessor.m_privateType));
         }
         #endregion
         

@@ -54,8 +54,7 @@ namespace Ixsalio.DBFramework.Reflection
         /// <returns>EntityUtility_Accessor</returns>
         public static EntityUtility_Accessor AttachShadow(object target)
         {
-            PrivateObject obj = new PrivateObject(target, EntityUtility_Accessor.m_privateType);
-            return new EntityUtility_Accessor(obj);
+            return new EntityUtility_Accessor(new PrivateObject(target, EntityUtility_Accessor.m_privateType));
         }
         #endregion
         

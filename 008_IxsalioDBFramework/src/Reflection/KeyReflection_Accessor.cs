@@ -50,8 +50,7 @@ namespace Ixsalio.DBFramework.Reflection
         /// <returns>KeyReflection_Accessor</returns>
         public static KeyReflection_Accessor AttachShadow(object target)
         {
-            PrivateObject obj = new PrivateObject(target, KeyReflection_Accessor.m_privateType);
-            return new KeyReflection_Accessor(obj);
+            return new KeyReflection_Accessor(new PrivateObject(target, KeyReflection_Accessor.m_privateType));
         }
         #endregion
         
