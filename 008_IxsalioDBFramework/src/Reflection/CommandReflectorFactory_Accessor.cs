@@ -15,7 +15,6 @@ namespace Ixsalio.DBFramework.Reflection
         /// The factory type is found by assembly and full type name when this class is first used.
         /// A rename only fails at run time.
         /// </summary>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
         protected static PrivateType m_privateType = new PrivateType("Ixsalio.DBFramework, Version=4.5.8.22, Culture=neutral, PublicKeyToken=null", "Ixsalio.DBFramework.Reflection.CommandReflectorFactory");
 
