@@ -5,9 +5,9 @@ namespace Ixsalio.DBFramework.Tests
 {
   class Model : EntityValidator
   {
-    private string dt;
+    private string _modelName;
 
-    public string ModelName { get => dt; set => dt = value; }
+    public string ModelName { get => _modelName; set => _modelName = value; }
 
     public override bool Validate(out List<RuleViolation> violations)
     {
