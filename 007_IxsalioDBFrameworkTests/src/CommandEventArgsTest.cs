@@ -38,8 +38,8 @@ namespace Ixsalio.DBFramework.Tests
         {
             // MethodTester is given the type and calls its constructors and methods with null for
             // every argument, so a new overload that rejects null will fail this test.
-            MethodTester executor = new MethodTester(typeof(CommandEventArgs));
-            executor.InvokeAllWithNull();
+            MethodTester tester = new MethodTester(typeof(CommandEventArgs));
+            tester.InvokeAllWithNull();
         }
     }
 }

@@ -38,8 +38,8 @@ namespace Ixsalio.DBFramework.Tests
         {
             // Every CommandException constructor must accept null arguments without throwing;
             // adding a constructor that validates its arguments breaks this test.
-            MethodTester executor = new MethodTester(typeof(CommandException));
-            executor.InvokeAllWithNull();
+            MethodTester tester = new MethodTester(typeof(CommandException));
+            tester.InvokeAllWithNull();
         }
 
         /// <summary>

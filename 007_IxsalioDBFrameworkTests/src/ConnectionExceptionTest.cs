@@ -37,8 +37,8 @@ namespace Ixsalio.DBFramework.Tests
         {
             // Both ConnectionException constructors are called with null arguments and must not
             // throw.
-            MethodTester executor = new MethodTester(typeof(ConnectionException));
-            executor.InvokeAllWithNull();
+            MethodTester tester = new MethodTester(typeof(ConnectionException));
+            tester.InvokeAllWithNull();
         }
 
         /// <summary>
