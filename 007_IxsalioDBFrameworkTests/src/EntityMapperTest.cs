@@ -136,14 +136,14 @@ namespace Ixsalio.DBFramework.Tests
         [TestMethod()]
         public void ToColumnNameTest()
         {
-            string columnName = "StudentID";
+            string propertyName = "StudentID";
             TestCase testCase = new TestCase(typeof(EntityMapper), "ToColumnName");
             Type entityType = EntityMapperHelper.GetEntityType();
             // The reverse direction: property "StudentID" maps back to column "Student_ID".
-            testCase.Execute<string>(p => p == "Student_ID", columnName, entityType);
+            testCase.Execute<string>(p => p == "Student_ID", propertyName, entityType);
             testCase.Execute<string>(p => p == null, string.Empty, entityType);
             testCase.Execute<string>(p => p == null, null, entityType);
-            testCase.Execute<string>(p => p == null, columnName, null);
+            testCase.Execute<string>(p => p == null, propertyName, null);
         }
 
         /// <summary>

@@ -89,19 +89,19 @@ namespace Ixsalio.DBFramework.Tests
         public void ToTableTest()
         {
             string failedMessage = "ViewGateway.ToTable did not return expected value.";
-            List<Vendor> nullObjects = new List<Vendor>();
+            List<Vendor> vendors = new List<Vendor>();
             // An empty list still yields a table whose row count matches, i.e. zero rows and no
             // exception.
-            DataTable actual = ViewGateway<Vendor>.ToTable(nullObjects);
-            Assert.IsTrue(actual.Rows.Count == nullObjects.Count, failedMessage);
+            DataTable actual = ViewGateway<Vendor>.ToTable(vendors);
+            Assert.IsTrue(actual.Rows.Count == vendors.Count, failedMessage);
 
             int countToCreate = 2;
-            nullObjects = ViewGateway<Vendor>.CreateInstances(countToCreate);
+            vendors = ViewGateway<Vendor>.CreateInstances(countToCreate);
             // Keys are set to distinct values so the two rows can be told apart.
-            nullObjects[0].VendorId = 0;
-            nullObjects[1].VendorId = 1;
-            actual = ViewGateway<Vendor>.ToTable(nullObjects);
-            Assert.IsTrue(actual.Rows.Count == nullObjects.Count, failedMessage);
+            vendors[0].VendorId = 0;
+            vendors[1].VendorId = 1;
+            actual = ViewGateway<Vendor>.ToTable(vendors);
+            Assert.IsTrue(actual.Rows.Count == vendors.Count, failedMessage);
             // Columns are named after the property, so the name here matches the Vendor property
             // casing.
             Assert.IsTrue(actual.Columns.Contains("VendorId"), failedMessage);
