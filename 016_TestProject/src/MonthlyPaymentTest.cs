@@ -42,9 +42,9 @@ namespace TestProject
 
             // The result depends on the calendar year at run time, so the outcome can change when
             // the year rolls over.
-            List<MonthlyPayment> _monthlyPaymentList = MonthlyPayment.ExecuteMonthly(currentYear);
+            List<MonthlyPayment> monthlyPaymentList = MonthlyPayment.ExecuteMonthly(currentYear);
 
-            Assert.IsTrue(_monthlyPaymentList.Count > 0);
+            Assert.IsTrue(monthlyPaymentList.Count > 0);
 
         }
     }

@@ -47,16 +47,16 @@ namespace TestProject
         public void CountActiveTest()
         {
             string msg = "Vendor.CountActive did not return expected value.";
-            int act = Vendor.CountActive();
+            int activeCount = Vendor.CountActive();
             int total = Vendor.CountAll();
             // If this list comes back empty, the loop makes no assertions and the test passes.
             List<VendorCountGroup> actual = AggregateEntity<VendorCountGroup>.Execute();
             foreach (VendorCountGroup entity in actual)
             {
                 if(entity.ActiveFlag)
-                    Assert.IsTrue(entity.VendorCount == act, msg + "activeCount=" + act);
+                    Assert.IsTrue(entity.VendorCount == activeCount, msg + "activeCount=" + activeCount);
                 else
-                    Assert.IsTrue(entity.VendorCount == total - act, msg + "activeCount=" + act);
+                    Assert.IsTrue(entity.VendorCount == total - activeCount, msg + "activeCount=" + activeCount);
             }
         }
 
