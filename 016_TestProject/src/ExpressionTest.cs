@@ -185,8 +185,8 @@ namespace TestProject
             // by link after each step.
             Expression left = Expression.Equal("leftColumn", "left");
             Expression right = Expression.Equal("rightColumn", "right");
-            Expression column3 = Expression.Equal("column3", (object)3);
-            Expression column4 = Expression.Equal("column4", (object)4);
+            Expression column3 = Expression.Equal("column3", 3);
+            Expression column4 = Expression.Equal("column4", 4);
             Expression actual;
 
             // BitwiseOr returns the left expression with right linked as its next sibling, so
@@ -202,8 +202,8 @@ namespace TestProject
 
             // Appending single conditions repeatedly must keep the combined expression non-empty
             // and valid; the chain now holds six conditions.
-            actual |= Expression.Equal("column5", (object)5);
-            actual |= Expression.Equal("column6", (object)6);
+            actual |= Expression.Equal("column5", 5);
+            actual |= Expression.Equal("column6", 6);
             Assert.IsFalse(actual.IsEmpty, msg + "actual.IsEmpty=" + actual.IsEmpty);
             Assert.IsTrue(actual.IsValid, msg + "actual.IsValid=" + actual.IsValid);
         }
@@ -220,8 +220,8 @@ namespace TestProject
             // build sibling links the same way.
             Expression left = Expression.Equal("leftColumn", "left");
             Expression right = Expression.Equal("rightColumn", "right");
-            Expression column3 = Expression.Equal("column3", (object)3);
-            Expression column4 = Expression.Equal("column4", (object)4);
+            Expression column3 = Expression.Equal("column3", 3);
+            Expression column4 = Expression.Equal("column4", 4);
             Expression actual;
 
             actual = Expression.BitwiseAnd(left, right);
@@ -232,8 +232,8 @@ namespace TestProject
             Assert.IsTrue(right.NextSibling.Equals(column3), msg);
             Assert.IsTrue(column3.NextSibling.Equals(column4), msg);
 
-            actual &= Expression.Equal("column5", (object)5);
-            actual &= Expression.Equal("column6", (object)6);
+            actual &= Expression.Equal("column5", 5);
+            actual &= Expression.Equal("column6", 6);
             Assert.IsFalse(actual.IsEmpty, msg + "actual.IsEmpty=" + actual.IsEmpty);
             Assert.IsTrue(actual.IsValid, msg + "actual.IsValid=" + actual.IsValid);
         }
