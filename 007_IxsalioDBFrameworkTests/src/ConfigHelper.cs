@@ -22,8 +22,7 @@ namespace Ixsalio.DBFramework.Tests
         {
             // GetValue throws when the key is missing from appSettings, so every key used here
             // must exist in the config file.
-            string value = _appReader.GetValue(key, typeof(string)).ToString();
-            return value;
+            return _appReader.GetValue(key, typeof(string)).ToString();
         }
 
         /// <summary>
@@ -34,8 +33,7 @@ namespace Ixsalio.DBFramework.Tests
         {
             // Each getter reads its own appSettings key; the key names must match the config file
             // exactly.
-            string value = GetConfigValue("Sql2005ConnectionString");
-            return value;
+            return GetConfigValue("Sql2005ConnectionString");
         }
 
         /// <summary>
@@ -44,8 +42,7 @@ namespace Ixsalio.DBFramework.Tests
         /// <returns></returns>
         public static string GetSql2000ConnectionString()
         {
-            string value = GetConfigValue("Sql2000ConnectionString");
-            return value;
+            return GetConfigValue("Sql2000ConnectionString");
         }
 
         /// <summary>
@@ -54,8 +51,7 @@ namespace Ixsalio.DBFramework.Tests
         /// <returns></returns>
         public static string GetOracleConnectionString()
         {
-            string value = GetConfigValue("OracleConnectionString");
-            return value;
+            return GetConfigValue("OracleConnectionString");
         }
     }
 }

@@ -27,16 +27,14 @@ namespace Ixsalio.DBFramework.Tests
         public static string GetSql2005ConnectionString()
         {
             // The key name must match the entry in the test project's appSettings exactly.
-            string connectionString= GetConfigValue("Sql2005ConnectionString");
-            return connectionString;
+            return GetConfigValue("Sql2005ConnectionString");
         }
         /// <summary>
         /// get TestModel Sql2000ConnectionString 
         /// </summary>
         public static string GetSql2000ConnectionString()
         {
-            string connectionString = GetConfigValue("Sql2000ConnectionString");
-            return connectionString;
+            return GetConfigValue("Sql2000ConnectionString");
         }
 
         /// <summary>
@@ -44,8 +42,7 @@ namespace Ixsalio.DBFramework.Tests
         /// </summary>
         public static string GetOracleConnectionString()
         {
-            string connectionString = GetConfigValue("OracleConnectionString");
-            return connectionString;
+            return GetConfigValue("OracleConnectionString");
         }
         #endregion
     }
