@@ -12,18 +12,15 @@ namespace Plugin.Tests {
         }
 
         public static string GetSql2005ConnectionString() {
-            string connStr = GetConfigValue("Sql2005ConnectionString");
-            return connStr;
+            return GetConfigValue("Sql2005ConnectionString");
         }
 
         public static string GetSql2000ConnectionString() {
-            string connStr = GetConfigValue("Sql2000ConnectionString");
-            return connStr;
+            return GetConfigValue("Sql2000ConnectionString");
         }
 
         public static string GetOracleConnectionString() {
-            string connStr = GetConfigValue("OracleConnectionString");
-            return connStr;
+            return GetConfigValue("OracleConnectionString");
         }
 
         /// <summary>
