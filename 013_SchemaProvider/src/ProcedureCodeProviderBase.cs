@@ -66,7 +66,7 @@ namespace SchemaProvider
             if (proParameters.Count > 0)
             {
                 propertiesBlock.Append("\n");
-                string name, ParameterDirection, statement, field;
+                string name, direction, statement, field;
                 foreach (ProcedureParameter parameter in proParameters)
                 {
                     name = parameter.ParameterName;
@@ -78,10 +78,10 @@ namespace SchemaProvider
 
                     // Only the exact string "1" marks an output parameter. Any other value,
                     // including null, produces Input.
-                    ParameterDirection = (parameter.IsOutput == "1") ? "Direction=ParameterDirection.Output" : "Direction=ParameterDirection.Input";
+                    direction = (parameter.IsOutput == "1") ? "Direction=ParameterDirection.Output" : "Direction=ParameterDirection.Input";
 
                     propertiesBlock.Append(CodeUtility.CreateTabSpaces(2));
-                    propertiesBlock.Append("[Parameter(Name = \"" + name + "\"," + ParameterDirection + ")]\n");
+                    propertiesBlock.Append("[Parameter(Name = \"" + name + "\"," + direction + ")]\n");
 
                     statement = ToPropertyName(name);
                     field = ToFieldName(name);
