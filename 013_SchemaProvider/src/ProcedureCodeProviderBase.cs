@@ -108,9 +108,7 @@ namespace SchemaProvider
         /// </summary>
         private List<ProcedureParameter> GetParametersOfProcedure(string procedureName, List<ProcedureParameter> parameters)
         {
-            List<ProcedureParameter> proParameters = parameters.FindAll(parameter => parameter.ProcedureName == procedureName);
-
-            return proParameters;
+            return parameters.FindAll(parameter => parameter.ProcedureName == procedureName);
         }
 
         #endregion
