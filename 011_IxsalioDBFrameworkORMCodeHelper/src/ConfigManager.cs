@@ -47,8 +47,7 @@ namespace Ixsalio.DBFramework.ORMCodeHelper
         {
             // The connection string is read as an ordinary appSettings entry named
             // ConnectionString, not from the connectionStrings section.
-            string connectionString = ConfigManager.GetConfigValue("ConnectionString");
-            return connectionString;
+            return ConfigManager.GetConfigValue("ConnectionString");
         }
 
         #endregion
