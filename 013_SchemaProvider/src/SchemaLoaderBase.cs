@@ -150,13 +150,13 @@ namespace SchemaProvider
         /// <returns></returns>
         public virtual Dictionary<string, List<ForeignKey>> ListForeignKeys()
         {
-            return this.GetReferenceTableNames();
+            return this.GetForeignKeyDictionary();
         }
         /// <summary>
         /// 列出引用表信息
         /// </summary>
         /// <returns></returns>
-        private Dictionary<string, List<ForeignKey>> GetReferenceTableNames()
+        private Dictionary<string, List<ForeignKey>> GetForeignKeyDictionary()
         {
             Dictionary<string, List<ForeignKey>> result = new Dictionary<string, List<ForeignKey>>();
             List<ForeignKey> foreignKeys = null;
