@@ -340,14 +340,13 @@ namespace Ixsalio.DbX
         {
             // The affected-row count is not used. Success means only that no exception occurred,
             // so zero rows affected still returns true.
-            int line = 0;
             try
             {
                 // The transaction is set on every call, and it is null when none was begun.
                 this.m_Command.Transaction = m_Transaction;
                 this.m_Command.Connection = this.m_Connection;
                 this.m_Command.CommandText = CommandText;
-                line = this.m_Command.ExecuteNonQuery();
+                this.m_Command.ExecuteNonQuery();
                 return true;
             }
             catch (Exception e)
