@@ -609,14 +609,14 @@ namespace Ixsalio.DbX
             return Parameter;
         }
 
-        private bool UpdateRows(DataTable Table, string TableName, string DefaultKeyName)
+        private bool UpdateRows(DataTable Table, string TableName, string UpdateIdName)
         {
-            string KeyName = DefaultKeyName;
+            string KeyName = UpdateIdName;
             // Without a key name from the caller, the last column flagged Unique is the key, else
             // the first column.
             foreach (DataColumn DC in Table.Columns)
             {
-                if (DC.Unique && DefaultKeyName == null) KeyName = DC.ColumnName;
+                if (DC.Unique && UpdateIdName == null) KeyName = DC.ColumnName;
             }
             if (KeyName == null) KeyName = Table.Columns[0].ColumnName;
             // Every row is written whatever its RowState, including unchanged rows. Deleted rows
