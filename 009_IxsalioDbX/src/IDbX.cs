@@ -52,8 +52,8 @@ namespace Ixsalio.DbX
 		/// </summary>
 		DataSet DataSet
 		{
-			// Implementations replace this with the result of each GetDataSet, and the previous
-			// DataSet is emptied at that point.
+			// Implementations replace this with the result of each GetDataSet; the previous
+			// DataSet is kept as it was.
 			get;
 			set;
 		}
