@@ -56,14 +56,14 @@ namespace Ixsalio.DBFramework.Gateway
 		{
 			// Reflection writes the out value back into this array slot, so it must be read after
 			// the call.
-			object[] p1 = new object[1];
+			object[] args = new object[1];
 			// The by-ref parameter type is needed; without it reflection would not match the out
 			// parameter of Validate.
 			bool res = ((bool)(m_privateObject.Invoke("Validate", new Type[] {
-								BaseShadow.MakeByRefType(typeof(List<RuleViolation>))}, p1)));
+								BaseShadow.MakeByRefType(typeof(List<RuleViolation>))}, args)));
 			// Copied from the slot the hidden method filled; the cast yields null if the method
 			// left it null.
-			violations = ((List<RuleViolation>)(p1[0]));
+			violations = ((List<RuleViolation>)(args[0]));
 			return res;
 		}
 		

@@ -36,20 +36,20 @@ namespace Ixsalio.DBFramework.Gateway
             [ShadowingAttribute("get_Text@0")]
             get
             {
-                object[] objArray1 = new object[0];
-                Type[] types1 = new Type[0];
+                object[] paramValues = new object[0];
+                Type[] paramTypes = new Type[0];
                 // Text is read through the real getter method rather than a field, so any logic
                 // inside the property runs.
-                return (string) this.m_privateObject.Invoke("get_Text", types1, objArray1);
+                return (string) this.m_privateObject.Invoke("get_Text", paramTypes, paramValues);
             }
         }
 
         [ShadowingAttribute("ToString@0")]
         public override string ToString()
         {
-            object[] objArray1 = new object[0];
-            Type[] types1 = new Type[0];
-            return (string) this.m_privateObject.Invoke("ToString", types1, objArray1);
+            object[] paramValues = new object[0];
+            Type[] paramTypes = new Type[0];
+            return (string) this.m_privateObject.Invoke("ToString", paramTypes, paramValues);
         }
 
         /// <summary>

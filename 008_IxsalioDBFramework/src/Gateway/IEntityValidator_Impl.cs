@@ -56,12 +56,12 @@ namespace Ixsalio.DBFramework.Gateway
         {
             // Reflection writes the out value back into this slot, so it must be read after the
             // call.
-            object[] p1 = new object[1];
+            object[] args = new object[1];
             bool res = ((bool)(m_privateObject.Invoke("Validate", new Type[] {
-                                BaseShadow.MakeByRefType(typeof(List<RuleViolation>))}, p1)));
+                                BaseShadow.MakeByRefType(typeof(List<RuleViolation>))}, args)));
             // Copied from the slot the hidden method filled; the cast yields null if the method
             // left it null.
-            violations = ((List<RuleViolation>)(p1[0]));
+            violations = ((List<RuleViolation>)(args[0]));
             return res;
         }
     }

@@ -34,14 +34,14 @@ namespace Ixsalio.DBFramework.Gateway
         [ShadowingAttribute("CreateInstance@1")]
         public static IParameterBuilder_Accessor CreateInstance(DatabaseType databaseType)
         {
-            object[] objArray1 = new object[1];
-            Type[] types1 = new Type[1];
-            types1[0] = typeof(DatabaseType);
-            objArray1[0] = databaseType;
-            object obj1 = m_privateType.InvokeStatic("CreateInstance", types1, objArray1);
+            object[] paramValues = new object[1];
+            Type[] paramTypes = new Type[1];
+            paramTypes[0] = typeof(DatabaseType);
+            paramValues[0] = databaseType;
+            object returnValue = m_privateType.InvokeStatic("CreateInstance", paramTypes, paramValues);
             // A null result stays null; any other result is wrapped through
             // IParameterBuilder_Impl, so the caller receives an accessor and not the raw builder.
-            return (IParameterBuilder_Accessor) ((obj1 == null) ? null : IParameterBuilder_Impl.AttachShadow(obj1));
+            return (IParameterBuilder_Accessor) ((returnValue == null) ? null : IParameterBuilder_Impl.AttachShadow(returnValue));
         }
     }
 }

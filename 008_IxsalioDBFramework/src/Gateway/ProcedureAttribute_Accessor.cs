@@ -35,20 +35,20 @@ namespace Ixsalio.DBFramework.Gateway
             [ShadowingAttribute("get_Name@0")]
             get
             {
-                object[] objArray1 = new object[0];
-                Type[] types1 = new Type[0];
-                return (string) this.m_privateObject.Invoke("get_Name", types1, objArray1);
+                object[] paramValues = new object[0];
+                Type[] paramTypes = new Type[0];
+                return (string) this.m_privateObject.Invoke("get_Name", paramTypes, paramValues);
             }
             // The setter is called as set_Name with one string argument, so any checks in the real
             // setter apply, unlike writing to _name.
             [ShadowingAttribute("set_Name@1")]
             set
             {
-                object[] objArray1 = new object[1];
-                Type[] types1 = new Type[1];
-                types1[0] = typeof(string);
-                objArray1[0] = value;
-                this.m_privateObject.Invoke("set_Name", types1, objArray1);
+                object[] paramValues = new object[1];
+                Type[] paramTypes = new Type[1];
+                paramTypes[0] = typeof(string);
+                paramValues[0] = value;
+                this.m_privateObject.Invoke("set_Name", paramTypes, paramValues);
             }
         }
 

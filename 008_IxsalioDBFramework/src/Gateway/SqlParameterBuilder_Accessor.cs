@@ -37,14 +37,14 @@ namespace Ixsalio.DBFramework.Gateway
         [ShadowingAttribute("CreateColumnParameter@3")]
         public override IDataParameter CreateColumnParameter(ColumnAttribute columnAttribute, string parameterName, object parameterValue)
         {
-            object[] objArray1 = new object[3];
-            Type[] types1 = new Type[3];
-            types1[0] = typeof(ColumnAttribute);
-            types1[1] = typeof(string);
-            types1[2] = typeof(object);
-            objArray1[0] = columnAttribute;
-            objArray1[1] = parameterName;
-            object[] objArray4 = objArray1;
+            object[] paramValues = new object[3];
+            Type[] paramTypes = new Type[3];
+            paramTypes[0] = typeof(ColumnAttribute);
+            paramTypes[1] = typeof(string);
+            paramTypes[2] = typeof(object);
+            paramValues[0] = columnAttribute;
+            paramValues[1] = parameterName;
+            object[] objArray4 = paramValues;
             int index4 = 2;
             object obj5 = parameterValue;
             // A null value skips the shadow check and reaches the real builder as null, so null
@@ -67,7 +67,7 @@ namespace Ixsalio.DBFramework.Gateway
             objArray4[index4] = obj5;
             // The result is the real IDataParameter from the library, not an accessor, so tests
             // can inspect it directly.
-            return (IDataParameter) this.m_privateObject.Invoke("CreateColumnParameter", types1, objArray1);
+            return (IDataParameter) this.m_privateObject.Invoke("CreateColumnParameter", paramTypes, paramValues);
         }
 
         /// <summary>
@@ -77,14 +77,14 @@ namespace Ixsalio.DBFramework.Gateway
         [ShadowingAttribute("CreateProcedureParameter@3")]
         public override IDataParameter CreateProcedureParameter(ParameterAttribute parameterAttribute, string parameterName, object parameterValue)
         {
-            object[] objArray1 = new object[3];
-            Type[] types1 = new Type[3];
-            types1[0] = typeof(ParameterAttribute);
-            types1[1] = typeof(string);
-            types1[2] = typeof(object);
-            objArray1[0] = parameterAttribute;
-            objArray1[1] = parameterName;
-            object[] objArray4 = objArray1;
+            object[] paramValues = new object[3];
+            Type[] paramTypes = new Type[3];
+            paramTypes[0] = typeof(ParameterAttribute);
+            paramTypes[1] = typeof(string);
+            paramTypes[2] = typeof(object);
+            paramValues[0] = parameterAttribute;
+            paramValues[1] = parameterName;
+            object[] objArray4 = paramValues;
             int index4 = 2;
             object obj5 = parameterValue;
             if (parameterValue != null)
@@ -101,7 +101,7 @@ namespace Ixsalio.DBFramework.Gateway
                 }
             }
             objArray4[index4] = obj5;
-            return (IDataParameter) this.m_privateObject.Invoke("CreateProcedureParameter", types1, objArray1);
+            return (IDataParameter) this.m_privateObject.Invoke("CreateProcedureParameter", paramTypes, paramValues);
         }
     }
 }

@@ -404,11 +404,11 @@ namespace Ixsalio.DBFramework.Gateway
         {
             global::System.Type[] argumentTypes = new global::System.Type[0];
             object[] arguments = new object[0];
-            object sc_retObj;
-            sc_retObj = m_privateType.InvokeStatic("CreateCommandReflector", argumentTypes, arguments);
+            object returnValue;
+            returnValue = m_privateType.InvokeStatic("CreateCommandReflector", argumentTypes, arguments);
             // A null result stays null; any other object is wrapped in a reflector shadow so
             // callers never hold the raw non-public reflector.
-            return (global::Ixsalio.DBFramework.Reflection.ICommandReflector_Accessor) (sc_retObj == null ? null : global::Ixsalio.DBFramework.Reflection.ICommandReflector_Impl.AttachShadow(sc_retObj));
+            return (global::Ixsalio.DBFramework.Reflection.ICommandReflector_Accessor) (returnValue == null ? null : global::Ixsalio.DBFramework.Reflection.ICommandReflector_Impl.AttachShadow(returnValue));
         }
         
         /// <summary>
@@ -465,10 +465,10 @@ namespace Ixsalio.DBFramework.Gateway
             
             // A non-null result is wrapped by the accessor implementation, which derives from
             // BaseShadow, before the cast to the accessor interface.
-            Type sc_dollar_attach_type = typeof(global::Ixsalio.DBFramework.Gateway.ITableGatewayUtility_Impl<T>);
-            if(returnValue != null && sc_dollar_attach_type.IsSubclassOf(typeof(global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))){
-                var sc_dollar_attach_method = sc_dollar_attach_type.GetMethod("AttachShadow");
-                returnValue = sc_dollar_attach_method.Invoke(null, new object[]{returnValue});
+            Type attachType = typeof(global::Ixsalio.DBFramework.Gateway.ITableGatewayUtility_Impl<T>);
+            if(returnValue != null && attachType.IsSubclassOf(typeof(global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow))){
+                var attachMethod = attachType.GetMethod("AttachShadow");
+                returnValue = attachMethod.Invoke(null, new object[]{returnValue});
             }
             return ((global::Ixsalio.DBFramework.Gateway.ITableGatewayUtility_Accessor<T>)(returnValue));
         }

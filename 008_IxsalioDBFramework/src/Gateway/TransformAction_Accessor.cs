@@ -34,19 +34,19 @@ public class TransformAction_Accessor<Tin,Tout> : Microsoft.VisualStudio.TestToo
     [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("BeginInvoke@3")]
     public virtual System.IAsyncResult BeginInvoke(Tin argument, System.AsyncCallback callback, object @object)
     {
-        System.Type[] a = new System.Type[3];
-        object[] b = new object[3];
+        System.Type[] paramTypes = new System.Type[3];
+        object[] paramValues = new object[3];
         // Tin may itself be an accessor type, so it is mapped to its real type for overload
         // lookup.
-        a[0] = GetTargetType(typeof(Tin));
-        a[1] = typeof(System.AsyncCallback);
-        a[2] = typeof(object);
+        paramTypes[0] = GetTargetType(typeof(Tin));
+        paramTypes[1] = typeof(System.AsyncCallback);
+        paramTypes[2] = typeof(object);
         // A shadow passed as an argument is unwrapped to its target object, because the real
         // method never accepts the accessor type.
-        b[0] = ((argument is Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow) ? (( Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow)(object)argument).Target : argument);
-        b[1] = callback;
-        b[2] = ((@object is Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow) ? (( Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow)@object).Target : @object);
-        return ((System.IAsyncResult)(m_privateObject.Invoke("BeginInvoke", a, b)));
+        paramValues[0] = ((argument is Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow) ? (( Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow)(object)argument).Target : argument);
+        paramValues[1] = callback;
+        paramValues[2] = ((@object is Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow) ? (( Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow)@object).Target : @object);
+        return ((System.IAsyncResult)(m_privateObject.Invoke("BeginInvoke", paramTypes, paramValues)));
     }
 
 }
