@@ -61,23 +61,7 @@ namespace Ixsalio.DBFramework.Gateway
         {
             set
             {
-                PrivateObject o = this.m_privateObject;
-                string str = "_customSource";
-                object obj1 = value;
-                if (value != null)
-                {
-                    object obj2 = obj1;
-                    BaseShadow shadow = obj2 as BaseShadow;
-                    if (obj2 is BaseShadow)
-                    {
-                        obj1 = shadow.Target;
-                    }
-                    else
-                    {
-                        obj1 = obj2;
-                    }
-                }
-                o.SetField(str, obj1);
+                this.m_privateObject.SetField("_customSource", (value != null && value is BaseShadow) ? ((BaseShadow)value).Target : value);
             }
         }
 

@@ -59,26 +59,10 @@ namespace Ixsalio.DBFramework.Gateway
             parameterTypes[1] = typeof(object);
             parameterTypes[2] = typeof(bool);
             arguments[0] = parameterName;
-            object[] targetArguments = arguments;
-            int index = 1;
-            object unwrappedValue = parameterValue;
             // A wrapper passed as the value is swapped for the object it shadows, because the
             // hidden method expects the real object, not the accessor; null passes through
             // unchanged.
-            if ((parameterValue != null))
-            {
-                object candidate = unwrappedValue;
-                BaseShadow shadow = (candidate as BaseShadow);
-                if ((candidate is BaseShadow))
-                {
-                    unwrappedValue = shadow.Target;
-                }
-                else
-                {
-                    unwrappedValue = candidate;
-                }
-            }
-            targetArguments[index] = unwrappedValue;
+            arguments[1] = (parameterValue != null && parameterValue is BaseShadow) ? ((BaseShadow)parameterValue).Target : parameterValue;
             // The bool is boxed so that it fits the object array.
             arguments[2] = ((object)(isNullable));
             return ((IDataParameter)(m_privateType.InvokeStatic("CreateCursorParameter", parameterTypes, arguments)));

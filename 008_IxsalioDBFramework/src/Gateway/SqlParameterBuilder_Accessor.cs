@@ -44,27 +44,11 @@ namespace Ixsalio.DBFramework.Gateway
             paramTypes[2] = typeof(object);
             paramValues[0] = columnAttribute;
             paramValues[1] = parameterName;
-            object[] objArray4 = paramValues;
-            int index4 = 2;
-            object obj5 = parameterValue;
             // A null value skips the shadow check and reaches the real builder as null, so null
             // handling is left to the real builder.
-            if (parameterValue != null)
-            {
-                object obj6 = obj5;
-                BaseShadow shadow1 = obj6 as BaseShadow;
-                // A wrapped value is replaced by its real target so that the builder sees the
-                // library object rather than the accessor.
-                if (obj6 is BaseShadow)
-                {
-                    obj5 = shadow1.Target;
-                }
-                else
-                {
-                    obj5 = obj6;
-                }
-            }
-            objArray4[index4] = obj5;
+            // A wrapped value is replaced by its real target so that the builder sees the
+            // library object rather than the accessor.
+            paramValues[2] = (parameterValue != null && parameterValue is BaseShadow) ? ((BaseShadow)parameterValue).Target : parameterValue;
             // The result is the real IDataParameter from the library, not an accessor, so tests
             // can inspect it directly.
             return (IDataParameter) this.m_privateObject.Invoke("CreateColumnParameter", paramTypes, paramValues);
@@ -84,23 +68,7 @@ namespace Ixsalio.DBFramework.Gateway
             paramTypes[2] = typeof(object);
             paramValues[0] = parameterAttribute;
             paramValues[1] = parameterName;
-            object[] objArray4 = paramValues;
-            int index4 = 2;
-            object obj5 = parameterValue;
-            if (parameterValue != null)
-            {
-                object obj6 = obj5;
-                BaseShadow shadow1 = obj6 as BaseShadow;
-                if (obj6 is BaseShadow)
-                {
-                    obj5 = shadow1.Target;
-                }
-                else
-                {
-                    obj5 = obj6;
-                }
-            }
-            objArray4[index4] = obj5;
+            paramValues[2] = (parameterValue != null && parameterValue is BaseShadow) ? ((BaseShadow)parameterValue).Target : parameterValue;
             return (IDataParameter) this.m_privateObject.Invoke("CreateProcedureParameter", paramTypes, paramValues);
         }
     }

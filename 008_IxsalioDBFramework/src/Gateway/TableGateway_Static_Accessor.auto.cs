@@ -404,8 +404,7 @@ namespace Ixsalio.DBFramework.Gateway
         {
             global::System.Type[] argumentTypes = new global::System.Type[0];
             object[] arguments = new object[0];
-            object returnValue;
-            returnValue = m_privateType.InvokeStatic("CreateCommandReflector", argumentTypes, arguments);
+            object returnValue = m_privateType.InvokeStatic("CreateCommandReflector", argumentTypes, arguments);
             // A null result stays null; any other object is wrapped in a reflector shadow so
             // callers never hold the raw non-public reflector.
             return (global::Ixsalio.DBFramework.Reflection.ICommandReflector_Accessor) (returnValue == null ? null : global::Ixsalio.DBFramework.Reflection.ICommandReflector_Impl.AttachShadow(returnValue));
@@ -459,9 +458,7 @@ namespace Ixsalio.DBFramework.Gateway
         {
             global::System.Type[] argumentTypes = new global::System.Type[0];
             object[] arguments = new object[0];
-            object returnValue;
-            
-            returnValue = m_privateType.InvokeStatic("CreateGatewayUtility", argumentTypes, arguments);
+            object returnValue = m_privateType.InvokeStatic("CreateGatewayUtility", argumentTypes, arguments);
             
             // A non-null result is wrapped by the accessor implementation, which derives from
             // BaseShadow, before the cast to the accessor interface.
