@@ -346,7 +346,7 @@ namespace Ixsalio.DBFramework.Gateway
             {
                 // Writing the field skips the property setter and any rule it enforces, letting
                 // tests build states the public API would refuse.
-                this.m_privateObject.SetField("_isIdentity", ((bool)(value)));
+                this.m_privateObject.SetField("_isIdentity", value);
             }
         }
         /// <summary>
@@ -363,7 +363,7 @@ namespace Ixsalio.DBFramework.Gateway
             {
                 // Direct field write; IsPrimaryKey then reports whatever its getter computes from
                 // this and any other state.
-                this.m_privateObject.SetField("_isPrimaryKey", ((bool)(value)));
+                this.m_privateObject.SetField("_isPrimaryKey", value);
             }
         }
         /// <summary>
@@ -378,7 +378,7 @@ namespace Ixsalio.DBFramework.Gateway
             }
             set
             {
-                this.m_privateObject.SetField("_isForeignKey", ((bool)(value)));
+                this.m_privateObject.SetField("_isForeignKey", value);
             }
         }
         /// <summary>
@@ -394,7 +394,7 @@ namespace Ixsalio.DBFramework.Gateway
             }
             set
             {
-                this.m_privateObject.SetField("_referenceType", ((Type)(value)));
+                this.m_privateObject.SetField("_referenceType", value);
             }
         }
         /// <summary>
@@ -409,7 +409,7 @@ namespace Ixsalio.DBFramework.Gateway
             }
             set
             {
-                this.m_privateObject.SetField("_columnName", ((string)(value)));
+                this.m_privateObject.SetField("_columnName", value);
             }
         }
         /// <summary>
@@ -426,7 +426,7 @@ namespace Ixsalio.DBFramework.Gateway
             }
             set
             {
-                this.m_privateObject.SetField("_size", ((int)(value)));
+                this.m_privateObject.SetField("_size", value);
             }
         }
         /// <summary>
@@ -443,7 +443,7 @@ namespace Ixsalio.DBFramework.Gateway
             {
                 // The value is stored without validation, so tests can set enum values that name
                 // no member.
-                this.m_privateObject.SetField("_sqlDbType", ((SqlDbType)(value)));
+                this.m_privateObject.SetField("_sqlDbType", value);
             }
         }
         /// <summary>
@@ -458,7 +458,7 @@ namespace Ixsalio.DBFramework.Gateway
             }
             set
             {
-                this.m_privateObject.SetField("_oracleType", ((OracleType)(value)));
+                this.m_privateObject.SetField("_oracleType", value);
             }
         }
         /// <summary>
@@ -473,7 +473,7 @@ namespace Ixsalio.DBFramework.Gateway
             }
             set
             {
-                this.m_privateObject.SetField("_oleDbType", ((OleDbType)(value)));
+                this.m_privateObject.SetField("_oleDbType", value);
             }
         }
         /// <summary>
@@ -490,7 +490,7 @@ namespace Ixsalio.DBFramework.Gateway
             {
                 // Bypasses the PropertyName setter; the field and the value the getter returns may
                 // not agree afterwards.
-                this.m_privateObject.SetField("_propertyName", ((string)(value)));
+                this.m_privateObject.SetField("_propertyName", value);
             }
         }
         /// <summary>
@@ -505,7 +505,7 @@ namespace Ixsalio.DBFramework.Gateway
             }
             set
             {
-                this.m_privateObject.SetField("_propertyType", ((Type)(value)));
+                this.m_privateObject.SetField("_propertyType", value);
             }
         }
         #endregion

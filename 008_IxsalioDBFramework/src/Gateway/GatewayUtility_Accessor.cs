@@ -73,8 +73,8 @@ namespace Ixsalio.DBFramework.Gateway
 				typeof(Ixsalio.DBFramework.DatabaseType), 
 				typeof(string)};
             object[] inputArgumentsValue = new object[]{
-				(Ixsalio.DBFramework.DatabaseType) dbType, 
-				(string) connectionString};
+				dbType, 
+				connectionString};
             // InvokeStatic reaches the target method through reflection, even though the method is
             // not visible to this assembly.
             object result = m_privateType.InvokeStatic(@"CreateTableCommandExecutor", inputArguments, inputArgumentsValue);
@@ -94,8 +94,8 @@ namespace Ixsalio.DBFramework.Gateway
 				typeof(Ixsalio.DBFramework.DatabaseType), 
 				typeof(string)};
             object[] inputArgumentsValue = new object[]{
-				(Ixsalio.DBFramework.DatabaseType) dbType, 
-				(string) connectionString};
+				dbType, 
+				connectionString};
             object result = m_privateType.InvokeStatic(@"CreateViewCommandExecutor", inputArguments, inputArgumentsValue);
             return (Ixsalio.DBFramework.IViewCommandExecutor) result;
         }

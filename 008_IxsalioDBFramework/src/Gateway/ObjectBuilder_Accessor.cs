@@ -99,8 +99,8 @@ namespace Ixsalio.DBFramework.Gateway
 				typeof(System.Type), 
 				typeof(int)};
             object[] inputArgumentsValue = new object[]{
-				(System.Type) type, 
-				(int) count};
+				type, 
+				count};
             // In this non-generic overload the element type is chosen at run time, and the result
             // is cast directly to object[].
             object result = m_privateType.InvokeStatic(@"CreateInstances", inputArguments, inputArgumentsValue);

@@ -122,7 +122,7 @@ namespace Ixsalio.DBFramework.Gateway
             set
             {
                 // Sets the field directly, skipping the TableName setter.
-                this.m_privateObject.SetField("_tableName", ((string)(value)));
+                this.m_privateObject.SetField("_tableName", value);
             }
         }
         /// <summary>
@@ -138,7 +138,7 @@ namespace Ixsalio.DBFramework.Gateway
             set
             {
                 // Writing here changes what IdSequence returns without going through its setter.
-                this.m_privateObject.SetField("_sequenceName", ((string)(value)));
+                this.m_privateObject.SetField("_sequenceName", value);
             }
         }
         #endregion

@@ -81,8 +81,8 @@ namespace Ixsalio.DBFramework.Gateway
 				typeof(Ixsalio.DBFramework.DatabaseType), 
 				typeof(string)};
             object[] inputArgumentsValue = new object[]{
-				(Ixsalio.DBFramework.DatabaseType) databaseType, 
-				(string) connectionString};
+				databaseType, 
+				connectionString};
             object result = m_privateType.InvokeStatic(@"CreateInstance", inputArguments, inputArgumentsValue);
             Type returnTypeGeneratorType = typeof(ITableGatewayUtility_Impl<T>);
             if (result != null && returnTypeGeneratorType.IsSubclassOf(typeof(BaseShadow)))

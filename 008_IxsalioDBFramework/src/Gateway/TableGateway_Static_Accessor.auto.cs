@@ -196,7 +196,7 @@ namespace Ixsalio.DBFramework.Gateway
             global::System.Type[] argumentTypes = new global::System.Type[1];
             object[] arguments = new object[1];
             argumentTypes[0] = typeof(string);
-            arguments[0] = ((string)(propertyName));
+            arguments[0] = propertyName;
             m_privateObject.Invoke("OnPropertyChanged", argumentTypes, arguments);
         }
 
@@ -209,7 +209,7 @@ namespace Ixsalio.DBFramework.Gateway
             global::System.Type[] argumentTypes = new global::System.Type[1];
             object[] arguments = new object[1];
             argumentTypes[0] = typeof(global::System.Reflection.MethodBase);
-            arguments[0] = ((global::System.Reflection.MethodBase)(propertyMethod));
+            arguments[0] = propertyMethod;
             // The MethodBase argument type picks this overload over the string one, as both share
             // the OnPropertyChanged@1 mapping.
             m_privateObject.Invoke("OnPropertyChanged", argumentTypes, arguments);
@@ -248,7 +248,7 @@ namespace Ixsalio.DBFramework.Gateway
             // The double type separates this overload from the one taking an isolation level,
             // since both have one argument.
             argumentTypes[0] = typeof(double);
-            arguments[0] = ((double)(activeTime));
+            arguments[0] = activeTime;
             return ((global::System.Data.IDbTransaction)(m_privateObject.Invoke("BeginTransaction", argumentTypes, arguments)));
         }
 
@@ -261,7 +261,7 @@ namespace Ixsalio.DBFramework.Gateway
             global::System.Type[] argumentTypes = new global::System.Type[1];
             object[] arguments = new object[1];
             argumentTypes[0] = typeof(global::System.Data.IsolationLevel);
-            arguments[0] = ((global::System.Data.IsolationLevel)(isolationLevel));
+            arguments[0] = isolationLevel;
             return ((global::System.Data.IDbTransaction)(m_privateObject.Invoke("BeginTransaction", argumentTypes, arguments)));
         }
 
@@ -275,8 +275,8 @@ namespace Ixsalio.DBFramework.Gateway
             object[] arguments = new object[2];
             argumentTypes[0] = typeof(global::System.Data.IsolationLevel);
             argumentTypes[1] = typeof(double);
-            arguments[0] = ((global::System.Data.IsolationLevel)(isolationLevel));
-            arguments[1] = ((double)(activeTime));
+            arguments[0] = isolationLevel;
+            arguments[1] = activeTime;
             return ((global::System.Data.IDbTransaction)(m_privateObject.Invoke("BeginTransaction", argumentTypes, arguments)));
         }
 
@@ -311,7 +311,7 @@ namespace Ixsalio.DBFramework.Gateway
             global::System.Type[] argumentTypes = new global::System.Type[1];
             object[] arguments = new object[1];
             argumentTypes[0] = typeof(string);
-            arguments[0] = ((string)(sql));
+            arguments[0] = sql;
             m_privateObject.Invoke("RetrieveBySql", argumentTypes, arguments);
         }
 
@@ -335,7 +335,7 @@ namespace Ixsalio.DBFramework.Gateway
             global::System.Type[] argumentTypes = new global::System.Type[1];
             object[] arguments = new object[1];
             argumentTypes[0] = typeof(bool);
-            arguments[0] = ((bool)(returnIdentity));
+            arguments[0] = returnIdentity;
             return ((int)(m_privateObject.Invoke("AddNew", argumentTypes, arguments)));
         }
 
@@ -426,12 +426,12 @@ namespace Ixsalio.DBFramework.Gateway
             // the real signature when T is an accessor type.
             argumentTypes[2] = global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow.GetTargetType(typeof(T));
             argumentTypes[3] = typeof(bool);
-            arguments[0] = ((global::Ixsalio.DBFramework.ITableCommandExecutor)(tableCommandExecutor));
+            arguments[0] = tableCommandExecutor;
             // Shadow arguments are unwrapped to their targets, because the shadowed method expects
             // the real reflector and entity, not the accessor objects.
             arguments[1] = GetShadowTarget(commandReflector);
             arguments[2] = GetShadowTarget(entity);
-            arguments[3] = ((bool)(byId));
+            arguments[3] = byId;
             return ((int)(m_privateType.InvokeStatic("UpdateByIdPK", argumentTypes, arguments)));
         }
         
@@ -445,8 +445,8 @@ namespace Ixsalio.DBFramework.Gateway
             object[] arguments = new object[2];
             argumentTypes[0] = typeof(global::Ixsalio.DBFramework.ITableCommandExecutor);
             argumentTypes[1] = typeof(string);
-            arguments[0] = ((global::Ixsalio.DBFramework.ITableCommandExecutor)(tableCommandExecutor));
-            arguments[1] = ((string)(sql));
+            arguments[0] = tableCommandExecutor;
+            arguments[1] = sql;
             return ((int)(m_privateType.InvokeStatic("DeleteBySql", argumentTypes, arguments)));
         }
         
@@ -518,7 +518,7 @@ namespace Ixsalio.DBFramework.Gateway
             argumentTypes[0] = global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow.GetTargetType(typeof(T));
             argumentTypes[1] = typeof(bool);
             arguments[0] = GetShadowTarget(entity);
-            arguments[1] = ((bool)(returnIdentity));
+            arguments[1] = returnIdentity;
             return ((int)(m_privateType.InvokeStatic("AddNew", argumentTypes, arguments)));
         }
 
@@ -534,7 +534,7 @@ namespace Ixsalio.DBFramework.Gateway
             argumentTypes[1] = typeof(bool);
             argumentTypes[2] = global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow.MakeByRefType(typeof(Transaction));
             arguments[0] = GetShadowTarget(entity);
-            arguments[1] = ((bool)(returnIdentity));
+            arguments[1] = returnIdentity;
             int retMethod = (int)m_privateType.InvokeStatic("AddNew", argumentTypes, arguments);
             transaction = (Transaction)(arguments[2]);
             return retMethod;
@@ -551,7 +551,7 @@ namespace Ixsalio.DBFramework.Gateway
             // Collection overloads pass the list as is, with IList of T as the declared type, so
             // the list must hold objects the shadowed method accepts directly.
             argumentTypes[0] = typeof(global::System.Collections.Generic.IList<T>);
-            arguments[0] = ((global::System.Collections.Generic.IList<T>)(entities));
+            arguments[0] = entities;
             return ((int)(m_privateType.InvokeStatic("AddNew", argumentTypes, arguments)));
         }
 
@@ -565,7 +565,7 @@ namespace Ixsalio.DBFramework.Gateway
             object[] arguments = new object[2];
             argumentTypes[0] = typeof(global::System.Collections.Generic.IList<T>);
             argumentTypes[1] = global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow.MakeByRefType(typeof(Transaction));
-            arguments[0] = ((global::System.Collections.Generic.IList<T>)(entities));
+            arguments[0] = entities;
             int retMethod = (int)m_privateType.InvokeStatic("AddNew", argumentTypes, arguments);
             transaction = (Transaction)(arguments[1]);
             return retMethod;
@@ -581,8 +581,8 @@ namespace Ixsalio.DBFramework.Gateway
             object[] arguments = new object[2];
             argumentTypes[0] = typeof(global::System.Collections.Generic.IList<T>);
             argumentTypes[1] = typeof(bool);
-            arguments[0] = ((global::System.Collections.Generic.IList<T>)(entities));
-            arguments[1] = ((bool)(returnIdentity));
+            arguments[0] = entities;
+            arguments[1] = returnIdentity;
             return ((int)(m_privateType.InvokeStatic("AddNew", argumentTypes, arguments)));
         }
 
@@ -597,8 +597,8 @@ namespace Ixsalio.DBFramework.Gateway
             argumentTypes[0] = typeof(global::System.Collections.Generic.IList<T>);
             argumentTypes[1] = typeof(bool);
             argumentTypes[2] = global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow.MakeByRefType(typeof(Transaction));
-            arguments[0] = ((global::System.Collections.Generic.IList<T>)(entities));
-            arguments[1] = ((bool)(returnIdentity));
+            arguments[0] = entities;
+            arguments[1] = returnIdentity;
             int retMethod = (int)m_privateType.InvokeStatic("AddNew", argumentTypes, arguments);
             transaction = (Transaction)(arguments[2]);
             return retMethod;
@@ -616,7 +616,7 @@ namespace Ixsalio.DBFramework.Gateway
             argumentTypes[1] = typeof(string);
             // The condition string is passed through unchanged to the shadowed Update.
             arguments[0] = GetShadowTarget(entity);
-            arguments[1] = ((string)(condition));
+            arguments[1] = condition;
             return ((int)(m_privateType.InvokeStatic("Update", argumentTypes, arguments)));
         }
         
@@ -632,7 +632,7 @@ namespace Ixsalio.DBFramework.Gateway
             argumentTypes[1] = typeof(string);
             argumentTypes[2] = global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow.MakeByRefType(typeof(Transaction));
             arguments[0] = GetShadowTarget(entity);
-            arguments[1] = ((string)(condition));
+            arguments[1] = condition;
             int retMethod = (int)m_privateType.InvokeStatic("Update", argumentTypes, arguments);
             transaction = (Transaction)(arguments[2]);
             return retMethod;
@@ -648,7 +648,7 @@ namespace Ixsalio.DBFramework.Gateway
             object[] arguments = new object[2];
             argumentTypes[0] = typeof(global::System.Collections.Generic.IList<T>);
             argumentTypes[1] = global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow.MakeByRefType(typeof(Transaction));
-            arguments[0] = ((global::System.Collections.Generic.IList<T>)(entities));
+            arguments[0] = entities;
             int retMethod = (int)m_privateType.InvokeStatic("UpdateById", argumentTypes, arguments);
             transaction = (Transaction)(arguments[1]);
             return retMethod;
@@ -679,7 +679,7 @@ namespace Ixsalio.DBFramework.Gateway
             global::System.Type[] argumentTypes = new global::System.Type[1];
             object[] arguments = new object[1];
             argumentTypes[0] = typeof(global::System.Collections.Generic.IList<T>);
-            arguments[0] = ((global::System.Collections.Generic.IList<T>)(entities));
+            arguments[0] = entities;
             return ((int)(m_privateType.InvokeStatic("UpdateById", argumentTypes, arguments)));
         }
         
@@ -735,7 +735,7 @@ namespace Ixsalio.DBFramework.Gateway
             object[] arguments = new object[2];
             argumentTypes[0] = typeof(global::System.Collections.Generic.IList<T>);
             argumentTypes[1] = global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow.MakeByRefType(typeof(Transaction));
-            arguments[0] = ((global::System.Collections.Generic.IList<T>)(entities));
+            arguments[0] = entities;
             int retMethod = (int)m_privateType.InvokeStatic("UpdateByPK", argumentTypes, arguments);
             transaction = (Transaction)(arguments[1]);
             return retMethod;
@@ -750,7 +750,7 @@ namespace Ixsalio.DBFramework.Gateway
             global::System.Type[] argumentTypes = new global::System.Type[1];
             object[] arguments = new object[1];
             argumentTypes[0] = typeof(global::System.Collections.Generic.IList<T>);
-            arguments[0] = ((global::System.Collections.Generic.IList<T>)(entities));
+            arguments[0] = entities;
             return ((int)(m_privateType.InvokeStatic("UpdateByPK", argumentTypes, arguments)));
         }
         
@@ -780,7 +780,7 @@ namespace Ixsalio.DBFramework.Gateway
             object[] arguments = new object[2];
             argumentTypes[0] = typeof(global::System.Collections.Generic.IList<T>);
             argumentTypes[1] = global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow.MakeByRefType(typeof(Transaction));
-            arguments[0] = ((global::System.Collections.Generic.IList<T>)(entities));
+            arguments[0] = entities;
             int retMethod = (int)m_privateType.InvokeStatic("DeleteById", argumentTypes, arguments);
             transaction = (Transaction)(arguments[1]);
             return retMethod;
@@ -808,7 +808,7 @@ namespace Ixsalio.DBFramework.Gateway
             global::System.Type[] argumentTypes = new global::System.Type[1];
             object[] arguments = new object[1];
             argumentTypes[0] = typeof(global::System.Collections.Generic.IList<T>);
-            arguments[0] = ((global::System.Collections.Generic.IList<T>)(entities));
+            arguments[0] = entities;
             return ((int)(m_privateType.InvokeStatic("DeleteById", argumentTypes, arguments)));
         }
         
@@ -838,7 +838,7 @@ namespace Ixsalio.DBFramework.Gateway
             object[] arguments = new object[2];
             argumentTypes[0] = typeof(global::System.Collections.Generic.IList<T>);
             argumentTypes[1] = global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow.MakeByRefType(typeof(Transaction));
-            arguments[0] = ((global::System.Collections.Generic.IList<T>)(entities));
+            arguments[0] = entities;
             int retMethod = (int)m_privateType.InvokeStatic("DeleteByPK", argumentTypes, arguments);
             transaction = (Transaction)(arguments[1]);
             return retMethod;
@@ -866,7 +866,7 @@ namespace Ixsalio.DBFramework.Gateway
             global::System.Type[] argumentTypes = new global::System.Type[1];
             object[] arguments = new object[1];
             argumentTypes[0] = typeof(global::System.Collections.Generic.IList<T>);
-            arguments[0] = ((global::System.Collections.Generic.IList<T>)(entities));
+            arguments[0] = entities;
             return ((int)(m_privateType.InvokeStatic("DeleteByPK", argumentTypes, arguments)));
         }
         
@@ -880,7 +880,7 @@ namespace Ixsalio.DBFramework.Gateway
             object[] arguments = new object[2];
             argumentTypes[0] = typeof(string);
             argumentTypes[1] = global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow.MakeByRefType(typeof(Transaction));
-            arguments[0] = ((string)(condition));
+            arguments[0] = condition;
             int retMethod = (int)m_privateType.InvokeStatic("Delete", argumentTypes, arguments);
             transaction = (Transaction)(arguments[1]);
             return retMethod;
@@ -895,7 +895,7 @@ namespace Ixsalio.DBFramework.Gateway
             global::System.Type[] argumentTypes = new global::System.Type[1];
             object[] arguments = new object[1];
             argumentTypes[0] = typeof(string);
-            arguments[0] = ((string)(condition));
+            arguments[0] = condition;
             return ((int)(m_privateType.InvokeStatic("Delete", argumentTypes, arguments)));
         }
 

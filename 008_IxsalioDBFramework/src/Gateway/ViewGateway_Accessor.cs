@@ -242,7 +242,7 @@ namespace Ixsalio.DBFramework.Gateway
                 typeof(object)
             };
             object[] m_parameters = new object[] {
-                (obj as BaseShadow != null) ? ((BaseShadow)obj).Target : ((object)obj)
+                (obj as BaseShadow != null) ? ((BaseShadow)obj).Target : obj
             };
             return (double)m_privateType.InvokeStatic("GetScalarValue", m_parameterTypes, m_parameters);
         }
@@ -260,7 +260,7 @@ namespace Ixsalio.DBFramework.Gateway
                 typeof(object)
             };
             object[] m_parameters = new object[] {
-                (obj as BaseShadow != null) ? ((BaseShadow)obj).Target : ((object)obj)
+                (obj as BaseShadow != null) ? ((BaseShadow)obj).Target : obj
             };
             return (int)m_privateType.InvokeStatic("GetIntScalarValue", m_parameterTypes, m_parameters);
         }
@@ -475,7 +475,7 @@ namespace Ixsalio.DBFramework.Gateway
                 typeof(object)
             };
             object[] m_parameters = new object[] {
-                (targetEntity as BaseShadow != null) ? ((BaseShadow)targetEntity).Target : ((object)targetEntity)
+                (targetEntity as BaseShadow != null) ? ((BaseShadow)targetEntity).Target : targetEntity
             };
             m_privateObject.Invoke("ShadowCopyTo", m_parameterTypes, m_parameters);
         }
@@ -1791,7 +1791,7 @@ namespace Ixsalio.DBFramework.Gateway
                 typeof(object)
             };
             object[] m_parameters = new object[] {
-                (data as BaseShadow != null) ? ((BaseShadow)data).Target : ((object)data)
+                (data as BaseShadow != null) ? ((BaseShadow)data).Target : data
             };
             return (bool)m_privateType.InvokeStatic("IsNullData", m_parameterTypes, m_parameters);
         }
