@@ -24,13 +24,11 @@ namespace Ixsalio.DBFramework.Gateway
             // match the assembly the tests load. If they differ, the type cannot be resolved and
             // every static member of this accessor fails when the type is first used.
             m_privateType = new PrivateType(@"Ixsalio.DBFramework, Version=4.5.8.22, Culture=neutral, PublicKeyToken=null", @"Ixsalio.DBFramework.Gateway.Expression");
-            return;
         }
         
         public Expression_Accessor(PrivateObject privateObject) : 
                 base(privateObject)
         {
-            return;
         }
         
         public static PrivateType ShadowedType
