@@ -53,8 +53,7 @@ namespace Ixsalio.DBFramework.Gateway
         /// <returns>ColumnAttribute_Accessor</returns>
         public static ColumnAttribute_Accessor AttachShadow(object target)
         {
-            PrivateObject obj = new PrivateObject(target, ColumnAttribute_Accessor.m_privateType);
-            return new ColumnAttribute_Accessor(obj);
+            return new ColumnAttribute_Accessor(new PrivateObject(target, ColumnAttribute_Accessor.m_privateType));
         }
         #endregion
         

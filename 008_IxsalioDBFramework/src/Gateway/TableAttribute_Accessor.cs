@@ -49,8 +49,7 @@ namespace Ixsalio.DBFramework.Gateway
         /// <returns>TableAttribute_Accessor</returns>
         public static TableAttribute_Accessor AttachShadow(object target)
         {
-            PrivateObject obj = new PrivateObject(target, TableAttribute_Accessor.m_privateType);
-            return new TableAttribute_Accessor(obj);
+            return new TableAttribute_Accessor(new PrivateObject(target, TableAttribute_Accessor.m_privateType));
         }
         #endregion
         
