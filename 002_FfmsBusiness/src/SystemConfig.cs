@@ -36,8 +36,7 @@ namespace Ffms.Business
                 // every access.
                 if (string.IsNullOrEmpty(_connectionString))
                 {
-                    string value = ReadConfigValue("ConnectionString");
-                    _connectionString = value;
+                    _connectionString = ReadConfigValue("ConnectionString");
                 }
 
                 return _connectionString;
