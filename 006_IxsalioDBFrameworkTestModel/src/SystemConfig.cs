@@ -39,8 +39,7 @@ namespace Ixsalio.DBFramework.TestModel
         #region Public Methods
         public static string GetSql2005ConnectionString()
         {
-            string str =GetConfigValue("Sql2005ConnectionString");
-            return str;
+            return GetConfigValue("Sql2005ConnectionString");
         }
         #endregion
 
