@@ -39,10 +39,10 @@ namespace Ixsalio.DBFramework.TestModel
         /// </summary>
         protected override GatewayConfig CreateDefaultConfig()
         {
-            GatewayConfig cnfg= new GatewayConfig();
-            cnfg.ConnectionString = SystemConfig.ConnectionString;
-            cnfg.DatabaseType = SystemConfig.DatabaseType ;
-            return cnfg;
+            GatewayConfig config= new GatewayConfig();
+            config.ConnectionString = SystemConfig.ConnectionString;
+            config.DatabaseType = SystemConfig.DatabaseType ;
+            return config;
         }
 
         /// <summary>
