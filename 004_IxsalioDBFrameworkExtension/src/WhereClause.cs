@@ -10,7 +10,7 @@ namespace Ixsalio.DBFramework.Extension
         {
             // Reads parameters from the compiled delegate's method; no expression tree is
             // involved.
-            ParameterInfo[] arr = predicate.Method.GetParameters();
+            ParameterInfo[] parameters = predicate.Method.GetParameters();
         }
     }
 }
