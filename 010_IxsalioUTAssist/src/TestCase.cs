@@ -144,11 +144,11 @@ namespace Ixsalio.UTAssist
 
         public void AssertResult<TResult>(Predicate<TResult> resultPredicate, TResult result)
         {
-            AssertHelper ms = new AssertHelper(this.TargetTypeInfo.TargetType, MethodName);
+            AssertHelper assertHelper = new AssertHelper(this.TargetTypeInfo.TargetType, MethodName);
 
             // The message is built before the predicate is evaluated, so it is built even when the
             // assertion passes.
-            string message = ms.BuildMessage(result, Parameters );
+            string message = assertHelper.BuildMessage(result, Parameters );
 
             Assert.IsTrue(resultPredicate(result),message);
         }
