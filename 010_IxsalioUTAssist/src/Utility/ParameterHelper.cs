@@ -46,13 +46,13 @@ namespace Ixsalio.UTAssist.Utility
             return parameterSet;
         }
 
-        private static void TraverseParameters(BinaryNode<object> nullRoot, ArrayList nullParameters,
+        private static void TraverseParameters(BinaryNode<object> root, ArrayList nullParameters,
                                                ArrayList parameterInstances, ref List<ArrayList> parameterSet)
         {
-            LoadChildren(nullParameters, parameterInstances, nullRoot);
+            LoadChildren(nullParameters, parameterInstances, root);
             // Each leaf ends one full path. With n parameters a tree has 2^(n-1) leaves, so both
             // trees together give up to 2^n lists.
-            List<BinaryNode<object>> leaves = nullRoot.FindLeaves();
+            List<BinaryNode<object>> leaves = root.FindLeaves();
             TraverseParameters(leaves, ref parameterSet);
         }
 
