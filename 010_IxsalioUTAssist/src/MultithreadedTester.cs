@@ -131,7 +131,7 @@ namespace Ixsalio.UTAssist
                 return;
             }
 
-            threadIndex = CkeckThreadIndex(threadIndex);
+            threadIndex = CheckThreadIndex(threadIndex);
 
 
             Thread thread = _threads[threadIndex];
@@ -144,7 +144,7 @@ namespace Ixsalio.UTAssist
         /// <summary>
         /// Out-of-range indexes are clamped to the first or last thread instead of throwing.
         /// </summary>
-        private int CkeckThreadIndex(int threadIndex)
+        private int CheckThreadIndex(int threadIndex)
         {
             if (threadIndex < 0)
             {
@@ -167,7 +167,7 @@ namespace Ixsalio.UTAssist
                 return true;
             }
 
-            threadIndex = CkeckThreadIndex(threadIndex);
+            threadIndex = CheckThreadIndex(threadIndex);
 
             Thread thread = _threads[threadIndex];
 
