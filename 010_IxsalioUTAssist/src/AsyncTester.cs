@@ -80,8 +80,7 @@ namespace Ixsalio.UTAssist
                 Thread.Sleep(1);
             } 
 
-            var span = DateTime.Now - now;
-            return span;
+            return DateTime.Now - now;
         }
     }
 }

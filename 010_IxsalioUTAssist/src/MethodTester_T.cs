@@ -164,8 +164,7 @@ namespace Ixsalio.UTAssist
             // A null result becomes default(TResult), so a value-type TResult sees 0 or false
             // rather than failing the cast; any other result that is not a TResult throws
             // InvalidCastException.
-            TResult tResult = result == null ? default(TResult) : (TResult)result;
-            return tResult;
+            return result == null ? default(TResult) : (TResult)result;
         }
 
         private static void AssertResult<TResult>(MethodInfo methodInfo, object[] parameters, TResult result, Predicate<TResult> resultPredicate)

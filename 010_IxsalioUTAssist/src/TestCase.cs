@@ -131,15 +131,13 @@ namespace Ixsalio.UTAssist
 
             // A null return becomes default(TResult), so value-type results read as zero or false
             // instead of failing the cast.
-            TResult result = retValue == null ? default(TResult) : (TResult) retValue;
-            return result;
+            return retValue == null ? default(TResult) : (TResult) retValue;
         }
 
         private object InvokeMethod(MethodInfo methodInfo, params object[] parameters)
         {
             // Exceptions thrown by the target come back wrapped in TargetInvocationException.
-            object retValue = methodInfo.Invoke(TargetInstance, parameters);
-            return retValue;
+            return methodInfo.Invoke(TargetInstance, parameters);
         }
 
         public void AssertResult<TResult>(Predicate<TResult> resultPredicate, TResult result)

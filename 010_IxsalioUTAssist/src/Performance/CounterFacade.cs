@@ -207,8 +207,7 @@ namespace Ixsalio.UTAssist.Performance
                 // into null.
                 exists = category.InstanceExists(instanceName);
                 if (!exists) return null;
-                var result = category.GetCounters(instanceName);
-                return result;
+                return category.GetCounters(instanceName);
             }
             catch
             {
